@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using Java.Lang;
+using NorriDor.Business.RouteService;
+using Android.Graphics;
+using Android.Content;
+
+namespace NorriDor.Android.Adapters
+{
+    public class FlightListAdapter : BaseAdapter<FlightHistory>, global::Android.Widget.ISectionIndexer
+    {
+        protected Activity context = null;
+        protected IList<FlightHistory> services = new List<FlightHistory>();
+        private string[] sections;
+        private Java.Lang.Object[] sectionsO;
+        private Dictionary<string, int> alphaIndexer;
+
+
+        public FlightListAdapter(Activity context, IList<FlightHistory> services)
+        {
+            this.context = context;
+            this.services = services;
+
+            alphaIndexer = new Dictionary<string, int>();
+
+            if (services != null)
+            {
+                for (int x = 0; x < services.Count; x++)
+                {
+                    var itemName = (services[x].DepartureDate.ToString("dd-MM-yyyy"));
+                    if (alphaIndexer.ContainsKey(itemName))
+                        continue;
+                    alphaIndexer.Add(itemName, x);
+                }
+
+                sections = new string[alphaIndexer.Keys.Count];
+                alphaIndexer.Keys.CopyTo(sections, 0);
+                sectionsO = new Java.Lang.Object[sections.Length];
+
+                for (int i = 0; i < sections.Length; i++)
+                    sectionsO[i] = new Java.Lang.String(sections[i]);
+
+             }
+        }
+
+        #region implemented abstract members of BaseAdapter
+
+        public override global::Android.Views.View GetView(int position, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent)
+        {
+            var service = services[position];
+            var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.FlightlistItem, parent, false)) as LinearLayout;
+
+            
+
+            var nameTextView = view.FindViewById<TextView>(Resource.Id.serviceName);
+            nameTextView.SetText(services[position].Airline.Name, TextView.BufferType.Normal);
+           
+            var datevalue = view.FindViewById<TextView>(Resource.Id.datevalue);
+            datevalue.SetText(service.Status + " - " + service.DepartureDate.ToString("dd-MM-yyyy HH:mm"), TextView.BufferType.Normal);
+
+            var flightFrom = view.FindViewById<TextView>(Resource.Id.Fromvalue);
+            flightFrom.SetText(service.Destination.Name, TextView.BufferType.Normal);
+
+            Typeface tf = Typeface.CreateFromAsset(context.Assets, "Fonts/HelveticaNeueLTPro-Bd.otf");
+            Typeface tf1 = Typeface.CreateFromAsset(context.Assets, "Fonts/Helvetica.ttf");
+
+            nameTextView.SetTypeface(tf, TypefaceStyle.Normal);
+            datevalue.SetTypeface(tf1, TypefaceStyle.Normal);
+            flightFrom.SetTypeface(tf1, TypefaceStyle.Normal);
+
+            return view;
+        }
+
+        public override FlightHistory this[int position]
+        {
+            get { return services[position]; }
+        }
+
+        public override long GetItemId(int position)
+        {
+            return (long) position;
+        }
+
+        public override int Count
+        {
+            get { return services.Count; }
+        }
+        #endregion
+
+        #region ISectionIndexer implementation
+
+        public int GetPositionForSection(int section)
+        {
+            return alphaIndexer[sections[section]];
+        }
+
+        public int GetSectionForPosition(int position)
+        {
+            return 1;
+        }
+
+        public Java.Lang.Object[] GetSections()
+        {
+            return sectionsO;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,425 @@
+using System;
+using System.Linq;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Gms.Maps;
+using Android.Gms.Maps.Model;
+using Android.Locations;
+using Android.Net;
+using Android.OS;
+using Android.Support.V4.App;
+using Android.Views;
+using Android.Widget;
+using NorriDor.Business;
+using NorriDor.Business.BL;
+using NorriDor.Business.NearbyService;
+using NorriDor.Database;
+using FragmentManager = Android.Support.V4.App.FragmentManager;
+using FragmentTransaction = Android.Support.V4.App.FragmentTransaction;
+
+namespace NorriDor.Android.Screens
+{
+    [Activity(Theme = "@style/Theme.Splash", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class NearbyMapMeetingScreen : FragmentActivity, GoogleMap.IOnInfoWindowClickListener
+    {
+        private const int PartnerCategoryId = 4;
+
+        private const int partnericon = Resource.Drawable.meetingicon;
+
+        public Location CurrentLocation = null;
+
+        public ProgressDialog progress;
+
+        private GoogleMap _map;
+        private SupportMapFragment _mapFragment;
+        private NearByResponse nearbyresponse;
+
+        private FragmentManager fragmentManager;
+        private FrameLayout frame;
+        private TextView error;
+
+        public bool IsInBackground = false;
+        public DateTime LastActivity;
+
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+
+            // Set our view from the layout resource
+            SetContentView(2130903059);
+
+            // Get the UI elements
+            this.error = this.FindViewById<TextView>(Resource.Id.error);
+
+            // The frame and fragment manager are assigned only when there is no saved state.
+            if (null == bundle)
+            {
+                this.frame = this.FindViewById<FrameLayout>(Resource.Id.mapFrame);
+                this.fragmentManager = SupportFragmentManager;
+            }
+
+            // Map setup needs Google Play Services. Without them, the user is offered the install
+            // and cannot dismiss the prompt.
+            if (IsGoogleMapsInstalled())
+            {
+                InitMapFragment();
+                SetupMapIfNeeded();
+            }
+            else
+            {
+                AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
+                alert.SetMessage("Om gebruik te maken van de kaartweergave dient u Google Play Service te installeren.");
+                alert.SetCancelable(false);
+                alert.SetPositiveButton("Installeren", ListItemClicked);
+                Dialog dialog = alert.Create();
+
+                dialog.Show();
+            }
+        }
+
+        public bool IsGoogleMapsInstalled()
+        {
+            var resultCode = global::Android.Gms.Common.GooglePlayServicesUtil.IsGooglePlayServicesAvailable(ApplicationContext);
+            if(resultCode == global::Android.Gms.Common.ConnectionResult.Success)
+                return true;
+
+            return false;
+        }
+
+        protected override void OnPause()
+        {
+            // The pause time and background flag feed the inactivity check in OnResume.
+            LastActivity = DateTime.Now;
+            IsInBackground = true;
+            base.OnPause();
+            
+			if(IsGoogleMapsInstalled())
+            {
+			// The map frame is detached and re-added to the layout with full-size parameters and
+			// its original id, so the next InitMapFragment can place the fragment into it again.
+			this.FindViewById<LinearLayout>(Resource.Id.maplayout).RemoveAllViews();
+			this.frame.Id = Resource.Id.mapFrame;
+			this.frame.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
+			this.FindViewById<LinearLayout>(Resource.Id.maplayout).AddView(this.frame);
+            }
+        }
+
+        protected override void OnResume()
+        {
+            AccountInformation account = DataManager.GetAccount();
+            if(account != null)
+            {
+                if(!account.StayLoggedIn)
+                {
+                    // A user without StayLoggedIn is sent to the login screen only if the screen
+                    // was backgrounded and the last pause was more than 60 seconds ago. For
+                    // example, a pause at 10:00:00 and a resume at 10:01:05 asks for login.
+                    if(LastActivity < DateTime.Now.AddSeconds(-60) && IsInBackground)
+                    {
+                        this.StartActivity(typeof(LoginScreen));
+                    }
+                }
+            }
+
+            // These are reset after the check so that the next pause starts a fresh timeout
+            // window.
+            IsInBackground = false;
+            LastActivity = DateTime.Now;
+            base.OnResume();
+        }
+
+        protected override void OnResumeFragments()
+        {
+            if(IsGoogleMapsInstalled())
+            {
+            // The dialog is shown before setup because GetPartners runs asynchronously and
+            // AddMarkersToMap hides it when results arrive.
+            progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, Resources.GetText(Resource.String.loading1), true);
+
+            base.OnResumeFragments();
+            InitMapFragment();
+            SetupMapIfNeeded();
+
+            // The map layout and frame are raised above sibling views, such as the error text,
+            // after the fragment is placed.
+            this.FindViewById<LinearLayout>(Resource.Id.maplayout).BringToFront();
+            this.FindViewById<LinearLayout>(Resource.Id.maplayout).BringChildToFront(frame);
+            }
+            else
+            {
+                AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
+                alert.SetMessage("Om gebruik te maken van de kaartweergave dient u Google Play Service te installeren.");
+                alert.SetCancelable(false);
+                alert.SetPositiveButton("Installeren", ListItemClicked);
+                Dialog dialog = alert.Create();
+
+                dialog.Show();
+            }
+        }
+        
+        private void ListItemClicked(object sender, DialogClickEventArgs args)
+        {
+            // Opens the store page for Google Play Services, then closes this screen so it is
+            // rebuilt after installation.
+            Intent intent = new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("market://details?id=com.google.android.gms"));
+            StartActivity(intent);
+            Finish();
+        }
+
+        private void GetPartners()
+        {
+            new Thread(new ThreadStart(delegate
+            {
+                // Fuel categories come from the local store first. The balance call is only made
+                // when nothing is stored.
+                FuelCat fuelcatResult = DataManager.GetFuelCats();
+                string fuelcats = string.Empty;
+                if (fuelcatResult != null)
+                {
+                    fuelcats = fuelcatResult.FuelCats;
+                }
+                else
+                {
+                    NorriDor.Business.BalanceService.BalanceResponse balance = NorriDor.Business.Managers.BalanceManager.GetBalanceWithoutSaldo();
+                    fuelcats = balance.FuelCats;
+                }
+
+                // CurrentLocation is written by SetCurrentLocation on the UI thread before this
+                // thread starts, so the device or cached position is the default centre for the
+                // query.
+                decimal lat = Convert.ToDecimal(CurrentLocation.Latitude);
+                decimal lon = Convert.ToDecimal(CurrentLocation.Longitude);
+
+                // A valid search location chosen by the user replaces the device position, the
+                // same rule SetupMapIfNeeded uses to centre the camera, so markers and camera
+                // agree.
+                NorriDor.Business.Managers.SearchLocation location = NorriDor.Business.Managers.SearchLocationManager.Instance.currentSearchLocation;
+                if (location != null && location.isValidLocation())
+                {
+                    lat = Convert.ToDecimal(location.latitude);
+                    lon = Convert.ToDecimal(location.longitude);
+                }
+
+                // The category array holds the literal 4, the same value as PartnerCategoryId.
+                // Keep the two equal if either changes. The result is stored in the field because
+                // OnInfoWindowClick looks partners up in it later.
+                nearbyresponse = NorriDor.Business.Managers.NearbyManager.GetPartners(lat, lon, 100, 10, 0, new[] { 4 }, fuelcats);
+                // Map and view calls must run on the UI thread, so the marker work is posted back
+                // instead of done on this worker thread.
+                RunOnUiThread(() => AddMarkersToMap(nearbyresponse));
+            })).Start();
+        }
+
+        private void AddMarkersToMap(NearByResponse nearbyresponse)
+        {
+            if (string.IsNullOrEmpty(nearbyresponse.ErrorMessage))
+            {
+                if (nearbyresponse.PartnerResult.Partners.Length > 0)
+                {
+                    this.error.Visibility = ViewStates.Gone;
+                    this.FindViewById<LinearLayout>(Resource.Id.maplayout).Visibility = ViewStates.Visible;
+
+                    // Existing markers are cleared first so that repeated resumes do not stack
+                    // duplicate markers.
+                    _map.Clear();
+                    // add all the markers to the map.
+                    foreach (var l in nearbyresponse.PartnerResult.Partners)
+                    {
+                        BitmapDescriptor image = BitmapDescriptorFactory.FromResource(partnericon);
+
+                        // Coordinates are parsed with invariant culture and only a decimal point
+                        // allowed, so "52.37" parses the same on a Dutch-locale device. A leading
+                        // minus sign is not among the allowed styles.
+                        double latitude = double.Parse(l.Address.Latitude, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.NumberFormatInfo.InvariantInfo);
+                        double longitude = double.Parse(l.Address.Longitude, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.NumberFormatInfo.InvariantInfo);
+
+                        var marker = new MarkerOptions()
+                                        .SetPosition(new LatLng(latitude, longitude))
+                                        .InvokeIcon(image)
+                                        .SetSnippet(l.FullName)
+                                        .SetTitle(l.FullName);
+
+                        _map.AddMarker(marker);
+                    }
+                }
+                else
+                {
+                    this.error.Visibility = ViewStates.Visible;
+                    this.FindViewById<LinearLayout>(Resource.Id.maplayout).Visibility = ViewStates.Invisible;
+
+                    this.error.Text = Resources.GetText(Resource.String.nomachinepartners);
+                }
+            }
+            else
+            {
+                AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
+                alert.SetMessage(nearbyresponse.ErrorMessage);
+                alert.SetCancelable(true);
+                alert.SetNegativeButton("OK", DialogClicked);
+                Dialog dialog = alert.Create();
+
+                dialog.Show();
+            }
+
+            // The progress dialog shown in OnResumeFragments is hidden on every path: markers
+            // added, empty result or error.
+            progress.Hide();
+        }
+
+        public void DialogClicked(object sender, DialogClickEventArgs args)
+        {
+            
+        }
+
+        #region Methods
+
+        void InitMapFragment()
+        {
+            // The "map" tag lets a fragment that was already added be reused instead of adding a
+            // second one over the frame.
+            _mapFragment = fragmentManager.FindFragmentByTag("map") as SupportMapFragment;
+            if (_mapFragment == null)
+            {
+                var mapOptions = new GoogleMapOptions()
+                    .InvokeZoomControlsEnabled(false)
+                    .InvokeCompassEnabled(true);
+
+                FragmentTransaction fragTx = fragmentManager.BeginTransaction();
+                if (_mapFragment == null)
+                {
+                    _mapFragment = SupportMapFragment.NewInstance(mapOptions);
+                }
+                // Replace puts the new map fragment into the frame under the "map" tag that the
+                // lookup above searches for.
+                fragTx.Replace(frame.Id, _mapFragment, "map");
+                fragTx.Show(_mapFragment);
+
+                fragTx.Commit();
+            }
+        }
+
+        void SetupMapIfNeeded()
+        {
+            // The location is resolved before anything else, because both the partner query and
+            // the camera read CurrentLocation.
+            SetCurrentLocation();
+
+            if (_map == null)
+            {
+                // The map is taken from the fragment only once. Later calls keep the first
+                // non-null instance.
+                _map = _mapFragment.Map;
+            }
+            if (_map != null)
+            {
+                GetPartners();
+                
+                double lat = CurrentLocation.Latitude;
+                double lon = CurrentLocation.Longitude;
+
+                var location = NorriDor.Business.Managers.SearchLocationManager.Instance.currentSearchLocation;
+                if(location != null && location.isValidLocation())
+                {
+                    lat = location.latitude;
+                    lon = location.longitude;
+                }
+
+                _map.MyLocationEnabled = true;
+                _map.SetInfoWindowAdapter(new CustomInfoWindowAdapter(this));
+                _map.SetOnInfoWindowClickListener(this);
+
+                // Zoom level 12 centres the camera on the chosen or device location.
+                _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(lat, lon), 12));
+            }
+        }
+
+        public void OnInfoWindowClick(Marker marker)
+        {
+            if (marker != null)
+            {
+                var intent = new Intent(this, typeof(PartnerDetailsScreen));
+                var partner = new Partner();
+                // The tapped marker is matched to a partner by title, which is the partner's
+                // FullName. When two partners share a name, the last one in the array wins. With
+                // no match, the freshly constructed Partner stays selected.
+                foreach (var p in nearbyresponse.PartnerResult.Partners)
+                    if (p.FullName == marker.Title)
+                        partner = p;
+                if (partner != null)
+                {
+                    intent.PutExtra("Name", partner.FullName);
+                    intent.PutExtra("Street", partner.Address.Address1 + " " + partner.Address.HouseNumber);
+                    intent.PutExtra("ZipcodeCity", partner.Address.ZipCode + " " + partner.Address.City);
+                    intent.PutExtra("Latitude", partner.Address.Latitude);
+                    intent.PutExtra("Longitude", partner.Address.Longitude);
+                    intent.PutExtra("Remark1", partner.Remark1);
+                    intent.PutExtra("Remark2", partner.Remark2);
+                    this.StartActivity(intent);
+                }
+            }
+        }
+
+        void SetCurrentLocation()
+        {
+
+            string locationprovider = string.Empty;
+
+            // Provider choice: Wi-Fi connected uses the network provider. Otherwise, mobile data
+            // connected uses GPS. With neither, no provider is asked and only the cached location
+            // can be used.
+            ConnectivityManager connectivityManager = (ConnectivityManager)GetSystemService(Context.ConnectivityService);
+            NetworkInfo networkInfo = connectivityManager.GetNetworkInfo(ConnectivityType.Wifi);
+            if (networkInfo != null && networkInfo.IsConnected)
+            {
+                locationprovider = LocationManager.NetworkProvider;
+            }
+            else
+            {
+                networkInfo = connectivityManager.GetNetworkInfo(ConnectivityType.Mobile);
+                if (networkInfo != null && networkInfo.IsConnected)
+                {
+                    locationprovider = LocationManager.GpsProvider;
+                }
+            }
+
+            var locationManager = (LocationManager)GetSystemService(Context.LocationService);
+
+            if (!string.IsNullOrEmpty(locationprovider))
+            {
+                CurrentLocation = locationManager.GetLastKnownLocation(locationprovider);
+            }
+
+            // With no fresh fix, the last position saved in the local database is used instead.
+            if (CurrentLocation == null)
+            {
+                NorriDor.Business.BL.CustomLocation customLocation = NorriDor.DL.MwcDatabase.GetCachedLocation();
+                if (customLocation != null)
+                {
+                    CurrentLocation = new Location(string.Empty);
+                    CurrentLocation.Latitude = customLocation.Lat;
+                    CurrentLocation.Longitude = customLocation.Lon;
+                }
+            }
+            else
+            {
+                // A fresh fix is cached under the fixed id "1". Any existing entry is deleted
+                // first so only one cached location exists.
+                NorriDor.Business.BL.CustomLocation customLocation = new NorriDor.Business.BL.CustomLocation();
+                customLocation.Id = "1";
+                customLocation.Lat = CurrentLocation.Latitude;
+                customLocation.Lon = CurrentLocation.Longitude;
+
+                if (DataManager.GetCachedLocation() != null)
+                {
+                    NorriDor.DL.MwcDatabase.DeleteLocation("1");
+                }
+
+                NorriDor.DL.MwcDatabase.SaveItem(customLocation);
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using NorriDor.Business;
+using NorriDor.Business.Managers;
+using NorriDor.Business.BL;
+using NorriDor.Business.NearbyService;
+using Android.Webkit;
+
+namespace NorriDor.Android.Screens
+{
+	[Activity(Theme = "@style/Theme.Splash", ScreenOrientation = global::Android.Content.PM.ScreenOrientation.Portrait)]
+	public class RouteArrivaScreen : BaseScreen
+	{
+		private const int PartnerCategoryId = 2;
+		private NearByResponse nearbyresponse;
+		/// <summary>
+		/// Static so the nested WebViewClient can reach it; each OnCreate replaces it, so the last
+		/// instance created owns it.
+		/// </summary>
+		private static ProgressDialog customProgress;
+
+    public RouteArrivaScreen ()
+    {
+    }
+
+    protected override void OnCreate(Bundle bundle)
+    {
+        base.OnCreate (bundle);
+        SetContentView (NorriDor.Android.Resource.Layout.Route);
+
+        var webView = FindViewById<WebView>(NorriDor.Android.Resource.Id.RouteWebView);
+   		customProgress = new ProgressDialog(this);
+        customProgress.SetMessage (Resources.GetText (NorriDor.Android.Resource.String.loading));
+       
+        webView.Settings.JavaScriptEnabled = true;
+        webView.LoadUrl ("http://mobiel.arriva.nl/976/");
+        webView.HorizontalScrollBarEnabled = false;
+        webView.VerticalScrollBarEnabled = false;
+        webView.SetWebViewClient(new HelloWebViewClient());
+
+    }
+
+		protected override void OnResume() 
+		{
+			// The dialog is shown on every resume but hidden only when a page finishes loading, so
+			// a resume without a new load leaves it showing.
+			customProgress.Show ();
+			base.OnResume();
+		}
+		
+		private class  HelloWebViewClient : WebViewClient
+		{
+			/// <summary>
+			/// Follows links inside the WebView so the planner stays in the app.
+			/// </summary>
+			public override bool ShouldOverrideUrlLoading (WebView view, string url)
+			{
+				view.LoadUrl(url);
+				return true;
+			}
+
+			public override void OnPageFinished (WebView view, string url)
+			{
+				customProgress.Hide();
+			}
+		}
+	}
+}
