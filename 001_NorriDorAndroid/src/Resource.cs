@@ -95,8 +95,14 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f050017
 			public const int balance = 2131034135;
 			
+			// aapt resource value: 0x7f050029
+			public const int beige = 2131034153;
+			
 			// aapt resource value: 0x7f050012
 			public const int black = 2131034130;
+			
+			// aapt resource value: 0x7f05002a
+			public const int blue = 2131034154;
 			
 			// aapt resource value: 0x7f050021
 			public const int btnBlue = 2131034145;
@@ -179,6 +185,9 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f050020
 			public const int logoBlue = 2131034144;
 			
+			// aapt resource value: 0x7f05002b
+			public const int nearbyFontColorNotSelected = 2131034155;
+			
 			// aapt resource value: 0x7f05001b
 			public const int newBlue = 2131034139;
 			
@@ -193,6 +202,12 @@ namespace NorriDor.Android {
 			
 			// aapt resource value: 0x7f050023
 			public const int purpleGrey = 2131034147;
+			
+			// aapt resource value: 0x7f05002c
+			public const int regular_text = 2131034156;
+			
+			// aapt resource value: 0x7f05002d
+			public const int secondary_blue = 2131034157;
 			
 			// aapt resource value: 0x7f050024
 			public const int secondaryBlue = 2131034148;
@@ -211,6 +226,9 @@ namespace NorriDor.Android {
 			
 			// aapt resource value: 0x7f050013
 			public const int white = 2131034131;
+			
+			// aapt resource value: 0x7f05002e
+			public const int whitish = 2131034158;
 			
 			// aapt resource value: 0x7f05001f
 			public const int yellow = 2131034143;
@@ -414,8 +432,17 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f02003e
 			public const int corner_view = 2130837566;
 			
+			// aapt resource value: 0x7f020077
+			public const int DieselSmall = 2130837623;
+			
 			// aapt resource value: 0x7f02003f
 			public const int electric_reload = 2130837567;
+			
+			// aapt resource value: 0x7f020078
+			public const int ExtraPlusSmall = 2130837624;
+			
+			// aapt resource value: 0x7f020079
+			public const int ExtraSmall = 2130837625;
 			
 			// aapt resource value: 0x7f020040
 			public const int fuela = 2130837568;
@@ -426,6 +453,9 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f020042
 			public const int fuelc = 2130837570;
 			
+			// aapt resource value: 0x7f02007a
+			public const int gasstationicon = 2130837626;
+			
 			// aapt resource value: 0x7f020043
 			public const int grey_header = 2130837571;
 			
@@ -434,6 +464,24 @@ namespace NorriDor.Android {
 			
 			// aapt resource value: 0x7f020045
 			public const int HeaderBg = 2130837573;
+			
+			// aapt resource value: 0x7f02007b
+			public const int ic_action_account = 2130837627;
+			
+			// aapt resource value: 0x7f02007c
+			public const int ic_action_book = 2130837628;
+			
+			// aapt resource value: 0x7f02007d
+			public const int ic_action_creditcard = 2130837629;
+			
+			// aapt resource value: 0x7f02007e
+			public const int ic_action_gear = 2130837630;
+			
+			// aapt resource value: 0x7f02007f
+			public const int ic_action_group = 2130837631;
+			
+			// aapt resource value: 0x7f020080
+			public const int ic_action_road = 2130837632;
 			
 			// aapt resource value: 0x7f020046
 			public const int ic_arrow = 2130837574;
@@ -510,6 +558,18 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f02005e
 			public const int meeting_icon = 2130837598;
 			
+			// aapt resource value: 0x7f020081
+			public const int meetingicon = 2130837633;
+			
+			// aapt resource value: 0x7f020082
+			public const int nearby_icon = 2130837634;
+			
+			// aapt resource value: 0x7f020083
+			public const int NearbyMapTab = 2130837635;
+			
+			// aapt resource value: 0x7f020084
+			public const int nightshopicon = 2130837636;
+			
 			// aapt resource value: 0x7f02005f
 			public const int NSicon = 2130837599;
 			
@@ -518,6 +578,9 @@ namespace NorriDor.Android {
 			
 			// aapt resource value: 0x7f020061
 			public const int parking_icon = 2130837601;
+			
+			// aapt resource value: 0x7f020085
+			public const int parkingicon = 2130837637;
 			
 			// aapt resource value: 0x7f020062
 			public const int refresh = 2130837602;
@@ -543,6 +606,9 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f020069
 			public const int rounded_corner_top_click = 2130837609;
 			
+			// aapt resource value: 0x7f020086
+			public const int RouteIndicator = 2130837638;
+			
 			// aapt resource value: 0x7f02006a
 			public const int selector_middle = 2130837610;
 			
@@ -567,6 +633,9 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f020071
 			public const int SubmitButton = 2130837617;
 			
+			// aapt resource value: 0x7f020087
+			public const int tab_box = 2130837639;
+			
 			// aapt resource value: 0x7f020072
 			public const int tab_meeting = 2130837618;
 			
@@ -579,8 +648,14 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f020075
 			public const int tank_icon = 2130837621;
 			
+			// aapt resource value: 0x7f020088
+			public const int tankstationicon = 2130837640;
+			
 			// aapt resource value: 0x7f020076
 			public const int transparent = 2130837622;
+			
+			// aapt resource value: 0x7f020089
+			public const int truckershopicon = 2130837641;
 			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -652,6 +727,9 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f09003a
 			public const int FromField = 2131296314;
 			
+			// aapt resource value: 0x7f090054
+			public const int Fromvalue = 2131296340;
+			
 			// aapt resource value: 0x7f090036
 			public const int GetRoute = 2131296310;
 			
@@ -682,8 +760,20 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f09001f
 			public const int LogoutButton = 2131296287;
 			
+			// aapt resource value: 0x7f090055
+			public const int MenuItemBottomText = 2131296341;
+			
+			// aapt resource value: 0x7f090056
+			public const int MenuItemImage = 2131296342;
+			
 			// aapt resource value: 0x7f09002c
 			public const int MenuItemPicture = 2131296300;
+			
+			// aapt resource value: 0x7f090057
+			public const int MenuItemTopText = 2131296343;
+			
+			// aapt resource value: 0x7f090058
+			public const int MileageText = 2131296344;
 			
 			// aapt resource value: 0x7f090017
 			public const int MobilityServiceList = 2131296279;
@@ -694,17 +784,50 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f09001b
 			public const int NameTextView = 2131296283;
 			
+			// aapt resource value: 0x7f090059
+			public const int NearbyMapNoResults = 2131296345;
+			
+			// aapt resource value: 0x7f09005a
+			public const int NearbyMapTitle = 2131296346;
+			
+			// aapt resource value: 0x7f09005b
+			public const int NearbyPartnerDetailsName = 2131296347;
+			
+			// aapt resource value: 0x7f09005c
+			public const int NearbyPartnerDetailsNavigate = 2131296348;
+			
+			// aapt resource value: 0x7f09005d
+			public const int NearbyPartnerDetailsRemark1 = 2131296349;
+			
+			// aapt resource value: 0x7f09005e
+			public const int NearbyPartnerDetailsRemark2 = 2131296350;
+			
+			// aapt resource value: 0x7f09005f
+			public const int NearbyPartnerDetailsStreet = 2131296351;
+			
+			// aapt resource value: 0x7f090060
+			public const int NearbyPartnerDetailsZipcodeCity = 2131296352;
+			
 			// aapt resource value: 0x7f090030
 			public const int ParentLayout = 2131296304;
 			
 			// aapt resource value: 0x7f090037
 			public const int ParterImage = 2131296311;
 			
+			// aapt resource value: 0x7f090061
+			public const int PartnerDetailsScreen = 2131296353;
+			
 			// aapt resource value: 0x7f09002e
 			public const int PartnerListView = 2131296302;
 			
 			// aapt resource value: 0x7f090029
 			public const int PasswordField = 2131296297;
+			
+			// aapt resource value: 0x7f090062
+			public const int PinTopLayout = 2131296354;
+			
+			// aapt resource value: 0x7f090063
+			public const int PinWebView = 2131296355;
 			
 			// aapt resource value: 0x7f09000f
 			public const int Refresh = 2131296271;
@@ -714,6 +837,9 @@ namespace NorriDor.Android {
 			
 			// aapt resource value: 0x7f090035
 			public const int Remark2 = 2131296309;
+			
+			// aapt resource value: 0x7f090064
+			public const int RouteWebView = 2131296356;
 			
 			// aapt resource value: 0x7f090041
 			public const int ScrollView = 2131296321;
@@ -772,20 +898,71 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f09000c
 			public const int adjust_width = 2131296268;
 			
+			// aapt resource value: 0x7f090065
+			public const int allContents = 2131296357;
+			
+			// aapt resource value: 0x7f090066
+			public const int amount = 2131296358;
+			
 			// aapt resource value: 0x7f090008
 			public const int auto = 2131296264;
 			
 			// aapt resource value: 0x7f090018
 			public const int badge = 2131296280;
 			
+			// aapt resource value: 0x7f090067
+			public const int balanceAmountTextView = 2131296359;
+			
+			// aapt resource value: 0x7f090068
+			public const int balanceTextView = 2131296360;
+			
+			// aapt resource value: 0x7f090069
+			public const int btnMyLocation = 2131296361;
+			
 			// aapt resource value: 0x7f09000d
 			public const int button1 = 2131296269;
+			
+			// aapt resource value: 0x7f09006a
+			public const int button_search = 2131296362;
+			
+			// aapt resource value: 0x7f09006b
+			public const int buttonsearchlocation = 2131296363;
 			
 			// aapt resource value: 0x7f09003e
 			public const int centerOfTheScreen = 2131296318;
 			
+			// aapt resource value: 0x7f09006c
+			public const int content_map_frame = 2131296364;
+			
+			// aapt resource value: 0x7f09006d
+			public const int copyright = 2131296365;
+			
 			// aapt resource value: 0x7f090009
 			public const int dark = 2131296265;
+			
+			// aapt resource value: 0x7f09006e
+			public const int datevalue = 2131296366;
+			
+			// aapt resource value: 0x7f09006f
+			public const int error = 2131296367;
+			
+			// aapt resource value: 0x7f090070
+			public const int flight_scrollview = 2131296368;
+			
+			// aapt resource value: 0x7f090071
+			public const int grouproot = 2131296369;
+			
+			// aapt resource value: 0x7f090072
+			public const int homeInfoButton = 2131296370;
+			
+			// aapt resource value: 0x7f090073
+			public const int homeLogoutButton = 2131296371;
+			
+			// aapt resource value: 0x7f090074
+			public const int homeMenuList = 2131296372;
+			
+			// aapt resource value: 0x7f090075
+			public const int homeWebViewMarketing = 2131296373;
 			
 			// aapt resource value: 0x7f090000
 			public const int hybrid = 2131296256;
@@ -796,11 +973,53 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f09000e
 			public const int img = 2131296270;
 			
+			// aapt resource value: 0x7f090076
+			public const int imgCurrentLocation = 2131296374;
+			
+			// aapt resource value: 0x7f090077
+			public const int kilometerstandtext = 2131296375;
+			
 			// aapt resource value: 0x7f09000a
 			public const int light = 2131296266;
 			
+			// aapt resource value: 0x7f090078
+			public const int listView = 2131296376;
+			
+			// aapt resource value: 0x7f090079
+			public const int listView1 = 2131296377;
+			
+			// aapt resource value: 0x7f09007a
+			public const int loginButton = 2131296378;
+			
+			// aapt resource value: 0x7f09007b
+			public const int loginPassword = 2131296379;
+			
+			// aapt resource value: 0x7f09007c
+			public const int loginStayLoggedin = 2131296380;
+			
+			// aapt resource value: 0x7f09007d
+			public const int loginUsername = 2131296381;
+			
+			// aapt resource value: 0x7f09007e
+			public const int map = 2131296382;
+			
+			// aapt resource value: 0x7f09007f
+			public const int mapFragmentFrame = 2131296383;
+			
+			// aapt resource value: 0x7f090080
+			public const int mapFrame = 2131296384;
+			
 			// aapt resource value: 0x7f090031
 			public const int mapWithOverlay = 2131296305;
+			
+			// aapt resource value: 0x7f090081
+			public const int mapholder = 2131296385;
+			
+			// aapt resource value: 0x7f090082
+			public const int maplayout = 2131296386;
+			
+			// aapt resource value: 0x7f090083
+			public const int nearbyList = 2131296387;
 			
 			// aapt resource value: 0x7f090001
 			public const int none = 2131296257;
@@ -808,14 +1027,59 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f090002
 			public const int normal = 2131296258;
 			
+			// aapt resource value: 0x7f090084
+			public const int partnerListView = 2131296388;
+			
 			// aapt resource value: 0x7f09004b
 			public const int progressText = 2131296331;
+			
+			// aapt resource value: 0x7f090085
+			public const int pumpimage = 2131296389;
+			
+			// aapt resource value: 0x7f090086
+			public const int route_address_from = 2131296390;
+			
+			// aapt resource value: 0x7f090087
+			public const int route_address_to = 2131296391;
+			
+			// aapt resource value: 0x7f090088
+			public const int route_button_confirm = 2131296392;
+			
+			// aapt resource value: 0x7f090089
+			public const int route_car_button = 2131296393;
+			
+			// aapt resource value: 0x7f09008a
+			public const int route_from_button = 2131296394;
+			
+			// aapt resource value: 0x7f09008b
+			public const int route_walking_button = 2131296395;
+			
+			// aapt resource value: 0x7f09008c
+			public const int routes_listview = 2131296396;
+			
+			// aapt resource value: 0x7f09008d
+			public const int saldoView = 2131296397;
 			
 			// aapt resource value: 0x7f090003
 			public const int satellite = 2131296259;
 			
 			// aapt resource value: 0x7f090024
 			public const int scroller = 2131296292;
+			
+			// aapt resource value: 0x7f09008e
+			public const int searchLocationEditText = 2131296398;
+			
+			// aapt resource value: 0x7f09008f
+			public const int searchLocationListView = 2131296399;
+			
+			// aapt resource value: 0x7f090090
+			public const int serviceName = 2131296400;
+			
+			// aapt resource value: 0x7f090091
+			public const int servicesLayout = 2131296401;
+			
+			// aapt resource value: 0x7f090092
+			public const int setKilometerstandServicesTextView = 2131296402;
 			
 			// aapt resource value: 0x7f09001a
 			public const int snippet = 2131296282;
@@ -825,6 +1089,9 @@ namespace NorriDor.Android {
 			
 			// aapt resource value: 0x7f090050
 			public const int tabsLayout = 2131296336;
+			
+			// aapt resource value: 0x7f090093
+			public const int tabsText = 2131296403;
 			
 			// aapt resource value: 0x7f090053
 			public const int tabsText1 = 2131296339;
@@ -838,8 +1105,26 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f090004
 			public const int terrain = 2131296260;
 			
+			// aapt resource value: 0x7f090094
+			public const int textError = 2131296404;
+			
+			// aapt resource value: 0x7f090095
+			public const int textTitle = 2131296405;
+			
 			// aapt resource value: 0x7f090019
 			public const int title = 2131296281;
+			
+			// aapt resource value: 0x7f090096
+			public const int txtCityLevelName = 2131296406;
+			
+			// aapt resource value: 0x7f090097
+			public const int txtStreetLevelName = 2131296407;
+			
+			// aapt resource value: 0x7f090098
+			public const int updateMileageButton = 2131296408;
+			
+			// aapt resource value: 0x7f090099
+			public const int version = 2131296409;
 			
 			// aapt resource value: 0x7f090007
 			public const int wide = 2131296263;
@@ -975,6 +1260,9 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f030023
 			public const int SplashScreen = 2130903075;
 			
+			// aapt resource value: 0x7f030025
+			public const int tab_indicator = 2130903077;
+			
 			// aapt resource value: 0x7f030024
 			public const int UpdateMileageScreen = 2130903076;
 			
@@ -1034,6 +1322,9 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f06002a
 			public const int Car = 2131099690;
 			
+			// aapt resource value: 0x7f06009b
+			public const int Car_Wash_Service = 2131099803;
+			
 			// aapt resource value: 0x7f06002b
 			public const int Carwash = 2131099691;
 			
@@ -1045,6 +1336,9 @@ namespace NorriDor.Android {
 			
 			// aapt resource value: 0x7f06002e
 			public const int CheckBalance = 2131099694;
+			
+			// aapt resource value: 0x7f06009c
+			public const int ConnectionError = 2131099804;
 			
 			// aapt resource value: 0x7f06002f
 			public const int CurrentLocation = 2131099695;
@@ -1070,6 +1364,12 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f060034
 			public const int ElectricPowerInNeighbour = 2131099700;
 			
+			// aapt resource value: 0x7f06009d
+			public const int Electric_Charging = 2131099805;
+			
+			// aapt resource value: 0x7f06009e
+			public const int EmptyResult = 2131099806;
+			
 			// aapt resource value: 0x7f060097
 			public const int EnterMilegae = 2131099799;
 			
@@ -1079,17 +1379,35 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f060035
 			public const int ErrorCalculateRoute = 2131099701;
 			
+			// aapt resource value: 0x7f06009f
+			public const int ErrorLoadingCarwash = 2131099807;
+			
+			// aapt resource value: 0x7f0600a0
+			public const int ExchangeRate = 2131099808;
+			
 			// aapt resource value: 0x7f060036
 			public const int Flights = 2131099702;
 			
 			// aapt resource value: 0x7f060037
 			public const int From = 2131099703;
 			
+			// aapt resource value: 0x7f0600a1
+			public const int Fuelstations = 2131099809;
+			
+			// aapt resource value: 0x7f0600a2
+			public const int Gasstations = 2131099810;
+			
 			// aapt resource value: 0x7f060038
 			public const int Google = 2131099704;
 			
+			// aapt resource value: 0x7f0600a3
+			public const int HeaderBalance = 2131099811;
+			
 			// aapt resource value: 0x7f060039
 			public const int Home = 2131099705;
+			
+			// aapt resource value: 0x7f0600a4
+			public const int HomeWebViewUrl = 2131099812;
 			
 			// aapt resource value: 0x7f06003c
 			public const int InDistanceOf = 2131099708;
@@ -1108,6 +1426,9 @@ namespace NorriDor.Android {
 			
 			// aapt resource value: 0x7f06001f
 			public const int Label = 2131099679;
+			
+			// aapt resource value: 0x7f0600a5
+			public const int Language = 2131099813;
 			
 			// aapt resource value: 0x7f06003e
 			public const int List = 2131099710;
@@ -1193,6 +1514,9 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f06005e
 			public const int NS = 2131099742;
 			
+			// aapt resource value: 0x7f0600a6
+			public const int Nightshops = 2131099814;
+			
 			// aapt resource value: 0x7f060058
 			public const int NoFlightsFoundTill = 2131099736;
 			
@@ -1262,6 +1586,9 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f06006e
 			public const int PageTitleTanking = 2131099758;
 			
+			// aapt resource value: 0x7f0600a7
+			public const int Park_Service = 2131099815;
+			
 			// aapt resource value: 0x7f06006f
 			public const int Parking = 2131099759;
 			
@@ -1313,8 +1640,14 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f060081
 			public const int StayLoggedIn = 2131099777;
 			
+			// aapt resource value: 0x7f0600a8
+			public const int Surroundings = 2131099816;
+			
 			// aapt resource value: 0x7f060082
 			public const int SystemError = 2131099778;
+			
+			// aapt resource value: 0x7f0600a9
+			public const int Tank_Serivce = 2131099817;
 			
 			// aapt resource value: 0x7f060083
 			public const int Tanking = 2131099779;
@@ -1340,6 +1673,15 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f060089
 			public const int TotalAvailableAmount = 2131099785;
 			
+			// aapt resource value: 0x7f0600aa
+			public const int Truckparkings = 2131099818;
+			
+			// aapt resource value: 0x7f0600ab
+			public const int Truckshops = 2131099819;
+			
+			// aapt resource value: 0x7f0600ac
+			public const int Unknownlocation = 2131099820;
+			
 			// aapt resource value: 0x7f060046
 			public const int UpdateMileage = 2131099718;
 			
@@ -1351,6 +1693,15 @@ namespace NorriDor.Android {
 			
 			// aapt resource value: 0x7f060093
 			public const int UseMyCurrentLocation = 2131099795;
+			
+			// aapt resource value: 0x7f0600ad
+			public const int Validation_MileageEmpyText = 2131099821;
+			
+			// aapt resource value: 0x7f0600ae
+			public const int Validation_MileageEmpyTitle = 2131099822;
+			
+			// aapt resource value: 0x7f0600af
+			public const int Version = 2131099823;
 			
 			// aapt resource value: 0x7f060090
 			public const int VragenInfo = 2131099792;
@@ -1373,11 +1724,29 @@ namespace NorriDor.Android {
 			// aapt resource value: 0x7f06003b
 			public const int vanAnaarB = 2131099707;
 			
+			// aapt resource value: 0x7f0600b0
+			public const int about = 2131099824;
+			
+			// aapt resource value: 0x7f0600b1
+			public const int about_a_drawable = 2131099825;
+			
 			// aapt resource value: 0x7f06001d
 			public const int auth_google_play_services_client_facebook_display_name = 2131099677;
 			
 			// aapt resource value: 0x7f06001c
 			public const int auth_google_play_services_client_google_display_name = 2131099676;
+			
+			// aapt resource value: 0x7f0600b2
+			public const int autoroute = 2131099826;
+			
+			// aapt resource value: 0x7f0600b3
+			public const int balance = 2131099827;
+			
+			// aapt resource value: 0x7f0600b4
+			public const int callArbo = 2131099828;
+			
+			// aapt resource value: 0x7f0600b5
+			public const int callarbo_a_drawable = 2131099829;
 			
 			// aapt resource value: 0x7f060015
 			public const int common_google_play_services_api_unavailable_text = 2131099669;
@@ -1465,6 +1834,90 @@ namespace NorriDor.Android {
 			
 			// aapt resource value: 0x7f06001b
 			public const int common_signin_button_text_long = 2131099675;
+			
+			// aapt resource value: 0x7f0600b6
+			public const int current_location = 2131099830;
+			
+			// aapt resource value: 0x7f0600b7
+			public const int fill_in_both_fields = 2131099831;
+			
+			// aapt resource value: 0x7f0600b8
+			public const int geenresultaten = 2131099832;
+			
+			// aapt resource value: 0x7f0600b9
+			public const int horeca = 2131099833;
+			
+			// aapt resource value: 0x7f0600ba
+			public const int label_wassen = 2131099834;
+			
+			// aapt resource value: 0x7f0600bb
+			public const int language_a_drawable = 2131099835;
+			
+			// aapt resource value: 0x7f0600bc
+			public const int loading = 2131099836;
+			
+			// aapt resource value: 0x7f0600bd
+			public const int loading1 = 2131099837;
+			
+			// aapt resource value: 0x7f0600be
+			public const int location_not_found = 2131099838;
+			
+			// aapt resource value: 0x7f0600bf
+			public const int mijn_lokatie = 2131099839;
+			
+			// aapt resource value: 0x7f0600c0
+			public const int mobility_stroom = 2131099840;
+			
+			// aapt resource value: 0x7f0600c1
+			public const int nearby = 2131099841;
+			
+			// aapt resource value: 0x7f0600c2
+			public const int nearby_a_drawable = 2131099842;
+			
+			// aapt resource value: 0x7f0600c3
+			public const int nomachinepartners = 2131099843;
+			
+			// aapt resource value: 0x7f0600c4
+			public const int numberArbo = 2131099844;
+			
+			// aapt resource value: 0x7f0600c5
+			public const int numberGG = 2131099845;
+			
+			// aapt resource value: 0x7f0600c6
+			public const int openbaar_vervoer = 2131099846;
+			
+			// aapt resource value: 0x7f0600c7
+			public const int parklabel_eetdrinken = 2131099847;
+			
+			// aapt resource value: 0x7f0600c8
+			public const int parklabel_tanken = 2131099848;
+			
+			// aapt resource value: 0x7f0600c9
+			public const int partner_not_found = 2131099849;
+			
+			// aapt resource value: 0x7f0600ca
+			public const int pleasewait = 2131099850;
+			
+			// aapt resource value: 0x7f0600cb
+			public const int route = 2131099851;
+			
+			// aapt resource value: 0x7f0600cc
+			public const int route_a_drawable = 2131099852;
+			
+			// aapt resource value: 0x7f0600cd
+			public const int screen_message_loading = 2131099853;
+			
+			// aapt resource value: 0x7f0600ce
+			public const int title_item_park = 2131099854;
+			
+			// aapt resource value: 0x7f0600cf
+			public const int vervoersmiddelen = 2131099855;
+			
+			// aapt resource value: 0x7f0600d0
+			public const int walkingroute = 2131099856;
+			
+			// aapt resource value: 0x7f0600d1
+			public const int xcc_mileage_update_success = 2131099857;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -51,7 +51,7 @@ namespace NorriDor.Android.Adapters
         public override global::Android.Views.View GetView(int position, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent)
         {
             var service = services[position];
-            var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.FlightlistItem, parent, false)) as LinearLayout;
+            var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.FlightListItem, parent, false)) as LinearLayout;
 
             
 

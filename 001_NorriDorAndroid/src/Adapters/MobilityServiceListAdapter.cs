@@ -47,7 +47,7 @@ namespace NorriDor.Android.Adapters
         public override global::Android.Views.View GetView(int position, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent)
         {
             var service = services[position];
-            var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.NearbyListItem, parent, false)) as LinearLayout;
+            var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.ServiceListItem, parent, false)) as LinearLayout;
 
             var nameTextView = view.FindViewById<TextView>(Resource.Id.serviceName);
             nameTextView.SetText(services[position].Name, TextView.BufferType.Normal);

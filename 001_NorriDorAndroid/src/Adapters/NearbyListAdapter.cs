@@ -48,7 +48,7 @@ namespace NorriDor.Android.Adapters
         public override global::Android.Views.View GetView(int position, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent)
         {
             var partner = partners[position];
-            var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.MobilityServicesListItem, parent, false)) as LinearLayout;
+            var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.PartnerListItem, parent, false)) as LinearLayout;
             
             var nameTextView = view.FindViewById<TextView>(Resource.Id.serviceName);
             nameTextView.SetText(partners[position].FullName, TextView.BufferType.Normal);

@@ -24,7 +24,7 @@ namespace NorriDor.Android.Adapters
 
         public override global::Android.Views.View GetView(int position, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent)
         {
-            var view = context.LayoutInflater.Inflate(Resource.Layout.SearchLocationList, parent, false) as LinearLayout;
+            var view = context.LayoutInflater.Inflate(Resource.Layout.SearchLocationItem, parent, false) as LinearLayout;
 
             var textView = view.FindViewById<TextView>(Resource.Id.setKilometerstandServicesTextView);
 

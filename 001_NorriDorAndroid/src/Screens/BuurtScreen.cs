@@ -14,7 +14,6 @@ using NorriDor.Business.Core;
 using NorriDor.Android.Adapters;
 using System.Threading;
 using NorriDor.Business.BL;
-using NorriDor.Business.FuelService;
 
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
@@ -27,7 +26,6 @@ using NorriDor.Business.NearbyService;
 using NorriDor.Business.BalanceService;
 using Android.Support.V4.App;
 using Android.Widget;
-using NorriDor.Data;
 
 namespace NorriDor.Android.Screens
 {
@@ -76,7 +74,7 @@ namespace NorriDor.Android.Screens
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            SetContentView (Resource.Layout.buurtscreen);
+            SetContentView (Resource.Layout.BuurtScreen);
 
             var btnMyLocation = Window.DecorView.FindViewById(Resource.Id.btnMyLocation);
             btnMyLocation.Click += (object sender, EventArgs args) =>

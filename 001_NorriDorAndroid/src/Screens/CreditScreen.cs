@@ -29,7 +29,7 @@ namespace NorriDor.Android.Screens
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);          
-            SetContentView(Resource.Layout.Credit);
+            SetContentView(Resource.Layout.CreditScreen);
 
             System.Console.WriteLine("BLA1:" + Resources.GetText(Resource.String.HeaderBalance));
 

@@ -31,7 +31,7 @@ namespace NorriDor.Android.Screens
         internal CustomInfoWindowAdapter(FragmentActivity parent)
         {
           
-            mWindow = parent.LayoutInflater.Inflate(Resource.Layout.CustomInfoWindow, null);
+            mWindow = parent.LayoutInflater.Inflate(Resource.Layout.custom_info_window, null);
 
         }
 

@@ -19,7 +19,7 @@ namespace NorriDor.Android.Screens
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            SetContentView(Resource.Layout.Flight);
+            SetContentView(Resource.Layout.FlightScreen);
 
             // The route endpoints come from the extras "From" and "To" set by the caller.
             var from = Intent.GetStringExtra("From");

@@ -64,7 +64,7 @@ namespace NorriDor.Android.Screens
             // in the chosen locale.
             SetLanguage();
 
-            SetContentView(Resource.Layout.Home);
+            SetContentView(Resource.Layout.HomeScreen);
 
             // The order of this list must match the position checks in the ItemClick handler
             // below.

@@ -16,7 +16,7 @@ namespace NorriDor.Android.Screens
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            SetContentView(Resource.Layout.Info);
+            SetContentView(Resource.Layout.InfoScreen);
 
             var title = FindViewById<TextView>(Resource.Id.title);
             var version = FindViewById<TextView>(Resource.Id.version);

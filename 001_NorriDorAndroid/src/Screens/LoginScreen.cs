@@ -29,7 +29,7 @@ namespace NorriDor.Android.Screens
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            SetContentView(Resource.Layout.Login);
+            SetContentView(Resource.Layout.LoginScreen);
 
             loginButton = FindViewById<Button>(Resource.Id.loginButton);
 

@@ -43,7 +43,7 @@ namespace NorriDor.Android.Screens
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            SetContentView(Resource.Layout.NearbyListCarwash);
+            SetContentView(Resource.Layout.NearbyListCarwashScreen);
             partnerListView = FindViewById<ListView>(Resource.Id.partnerListView);
             error = FindViewById<TextView>(Resource.Id.error);
 

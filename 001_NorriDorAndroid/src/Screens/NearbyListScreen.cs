@@ -5,7 +5,6 @@ using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using System.Threading;
-using NorriDor.Business.EventService;
 using NorriDor.Business.Managers;
 using NorriDor.Business.NearbyService;
 using NorriDor.Android.Adapters;

@@ -30,7 +30,7 @@ namespace NorriDor.Android.Screens
     {
         base.OnCreate (bundle);
         context = this;
-        this.SetContentView (NorriDor.Android.Resource.Layout.servicesLayout);
+        this.SetContentView (NorriDor.Android.Resource.Layout.NearbyMapScreen);
         progress = ProgressDialog.Show (context, string.Empty, Resources.GetText (NorriDor.Android.Resource.String.loading), true);
 
         GetBalance ();

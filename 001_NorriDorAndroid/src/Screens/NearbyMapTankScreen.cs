@@ -53,7 +53,7 @@ namespace NorriDor.Android.Screens
 			base.OnCreate (bundle);
 			
 			
-			SetContentView(NorriDor.Android.Resource.Layout.NearbyMapTabTank);
+			SetContentView(NorriDor.Android.Resource.Layout.NearbyMapTankScreen);
 
 			error = FindViewById<TextView> (Resource.Id.NearbyMapNoResults);
 

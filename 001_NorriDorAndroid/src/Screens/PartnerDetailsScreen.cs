@@ -25,7 +25,7 @@ namespace NorriDor.Android.Screens
 			base.OnCreate (bundle);
 
 
-			SetContentView(NorriDor.Android.Resource.Layout.NearbyPartnerDetails);
+			SetContentView(NorriDor.Android.Resource.Layout.PartnerDetailsScreen);
 
 			var buttonDirections = FindViewById<Button> (NorriDor.Android.Resource.Id.NearbyPartnerDetailsNavigate);
 

@@ -36,7 +36,7 @@ namespace NorriDor.Android.Screens
 		{
 			base.OnCreate (bundle);
 
-			SetContentView (NorriDor.Android.Resource.Layout.PinLayout);
+			SetContentView (NorriDor.Android.Resource.Layout.PinScreen);
 			webView = FindViewById<WebView>(NorriDor.Android.Resource.Id.PinWebView);
 
 			var topLayout = FindViewById<RelativeLayout>(NorriDor.Android.Resource.Id.PinTopLayout);

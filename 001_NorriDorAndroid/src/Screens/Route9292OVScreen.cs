@@ -32,7 +32,7 @@ namespace NorriDor.Android.Screens
     protected override void OnCreate(Bundle bundle)
     {
         base.OnCreate (bundle);
-        SetContentView (NorriDor.Android.Resource.Layout.Route);
+        SetContentView (NorriDor.Android.Resource.Layout.Route9292OVScreen);
 
         var webView = FindViewById<WebView>(NorriDor.Android.Resource.Id.RouteWebView);
    		customProgress = new ProgressDialog(this);

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using NorriDor.Android.Config;
-using NorriDor.Business.Model;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.Locations;
@@ -17,7 +15,6 @@ using Android.Views.InputMethods;
 using Uri = Android.Net.Uri;
 using Location = Android.Locations.Location;
 using NorriDor.Android.Adapters;
-using NorriDor.Android.Classes;
 using NorriDor.Business.RouteService;
 using NorriDor.Business.Managers;
 using Android.Util;
@@ -45,7 +42,7 @@ namespace NorriDor.Android.Screens
 		protected override void OnCreate (Bundle bundle)
 		{
 			base.OnCreate (bundle);			
-			SetContentView(Resource.Layout.Route);		
+			SetContentView(Resource.Layout.RouteMapScreen);		
 		
 			var carButton = FindViewById<Button>(Resource.Id.route_car_button);
 			var walkingButton = FindViewById<Button>(Resource.Id.route_walking_button);

@@ -2,8 +2,6 @@ using System;
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using NorriDor.Android.Config;
-using NorriDor.Business.Model;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.Locations;
@@ -16,7 +14,6 @@ using Android.Views.InputMethods;
 using Uri = Android.Net.Uri;
 using Location = Android.Locations.Location;
 using NorriDor.Android.Adapters;
-using NorriDor.Android.Classes;
 using NorriDor.Business.RouteService;
 using NorriDor.Business.Managers;
 using Android.Util;
@@ -47,7 +44,7 @@ namespace NorriDor.Android.Screens
 		protected override void OnCreate (Bundle bundle)
 		{
 			base.OnCreate (bundle);			
-			SetContentView(Resource.Layout.RouteFlightScreen);	
+			SetContentView(Resource.Layout.RouteVluchtenScreen);	
 			
 			scrollview = FindViewById<NonFocusingScrollView>(Resource.Id.flight_scrollview);					
 			scrollview.setScrollingEnabled(false);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using NorriDor.Android.Config;
 using Android.Text;
 using NorriDor.Android.Adapters;
 using NorriDor.Business.Managers;
@@ -24,7 +23,7 @@ namespace NorriDor.Android.Screens
 		protected override void OnCreate (Bundle bundle)
 		{									
 			base.OnCreate (bundle);	
-			SetContentView(Resource.Layout.searchLocationLayout);
+			SetContentView(Resource.Layout.SearchLocationScreen);
 			
 			EditText addressEditText = FindViewById<EditText>(Resource.Id.searchLocationEditText);			
 			

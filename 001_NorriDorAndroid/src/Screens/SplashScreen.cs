@@ -2,8 +2,6 @@ using System;
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using NorriDor.Android.Config;
-using NorriDor.Business.Model;
 using NorriDor.Database;
 using NorriDor.Business.BL;
 
