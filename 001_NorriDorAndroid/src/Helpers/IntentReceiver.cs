@@ -58,7 +58,7 @@ namespace NorriDor.Android.Helpers
 			}
 			// The mileage screen only opens with a transaction code and a stored login token;
 			// otherwise the splash screen runs the normal login flow.
-			if(!deeplinkDebug || String.IsNullOrEmpty(account.Token) )
+			if(!deeplinkDebug || account == null || String.IsNullOrEmpty(account.Token) )
 			{
 				Intent i = new Intent(Intent.ActionMain);
                 i.SetClass(UAirship.Shared().ApplicationContext, typeof(SplashScreen));
