@@ -5,6 +5,8 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml.Linq;
 
 namespace NorriDorServices
@@ -21,7 +23,6 @@ namespace NorriDorServices
             "Balance.GetBalanceWithoutSaldo", "Balance.GetPinUrl", "Nearby.GetPartners" };
 
         readonly XElement data;
-        readonly ConcurrentDictionary<string, XElement> sessions = new ConcurrentDictionary<string, XElement>();
         readonly ConcurrentDictionary<string, string> devices = new ConcurrentDictionary<string, string>();   // user -> APID
         readonly ConcurrentDictionary<string, string> mileages = new ConcurrentDictionary<string, string>();  // transaction -> mileage
 
@@ -31,6 +32,8 @@ namespace NorriDorServices
         static string A(XElement e, string name) { return (string)e.Attribute(name) ?? ""; }
         static double D(XElement e, string name) { return double.Parse(A(e, name), Inv); }
         static string Num(double d, int decimals) { return Math.Round(d, decimals).ToString("R", Inv); }
+        // a user's token is derived from the user, so a session handed out outlives a restart
+        static string Token(XElement user) { return new Guid(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(A(user, "name") + "|" + A(user, "password")))).ToString("N"); }
         static XElement E(string name, object value) { return value == null ? null : new XElement(T + name, value); }
 
         /// <summary>Runs one SOAP call; returns the content of soap:Body.</summary>
@@ -42,7 +45,7 @@ namespace NorriDorServices
             bool bare = call.StartsWith("Route.");
             XElement user = null;
             string token;
-            if (NeedUser.Contains(call) && (!cookies.TryGetValue("userToken", out token) || !sessions.TryGetValue(token, out user)))
+            if (NeedUser.Contains(call) && (!cookies.TryGetValue("userToken", out token) || (user = All("user").FirstOrDefault(u => Token(u) == token)) == null))
             {
                 line = call + " (no session) -> " + SessionExpired;
                 return Wrap(method, bare, E("ErrorMessage", SessionExpired));
@@ -99,8 +102,7 @@ namespace NorriDorServices
                 line = " " + username + " -> refused";
                 return new object[] { E("ErrorMessage", "Gebruikersnaam of wachtwoord onjuist.") };
             }
-            string token = Guid.NewGuid().ToString("N");
-            sessions[token] = user;
+            string token = Token(user);
             line = " " + A(user, "name") + " -> token " + token;
             return new object[] { E("Token", token), E("Lcid", A(user, "lcid")) };
         }

@@ -485,10 +485,12 @@ namespace NorriDor.Tests
             LogIn("piet", "welkom");
             Assert.Equal("en", CookieManager.GetCookieValue("userLcid"));
             Assert.Equal("en", device.Top.Resources.Configuration.Locale.Language);
+            Assert.Contains("[0] [ic_action_account] | Balance | Balance", Lines());
             Do("tap homeLogoutButton");
             LogIn();
             Assert.Equal("nl", CookieManager.GetCookieValue("userLcid"));
             Assert.Equal("nl", device.Top.Resources.Configuration.Locale.Language);
+            Assert.Contains("[0] [ic_action_account] | Saldo | Saldo", Lines());
         }
     }
 }
