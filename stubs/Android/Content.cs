@@ -24,6 +24,7 @@ namespace Android.Content
         public void StartActivity(Type type) { StartActivity(new Intent(this, type)); }
         public Java.Lang.Object GetSystemService(string name) { return Host.Current.GetSystemService(name); }
         public Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) { return Host.Current.RegisterReceiver(this, receiver, filter); }
+        public void UnregisterReceiver(BroadcastReceiver receiver) { Host.Current.UnregisterReceiver(receiver); }
     }
 
     [Flags]

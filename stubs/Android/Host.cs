@@ -314,6 +314,8 @@ namespace AndroidStandIn
             return new Intent(ConnectivityAction);
         }
 
+        internal void UnregisterReceiver(BroadcastReceiver receiver) { lock (Sync) receivers.RemoveAll(r => r.Value == receiver); }
+
         void Deliver(Context context, BroadcastReceiver receiver)
         {
             var a = context as Activity;
@@ -327,6 +329,7 @@ namespace AndroidStandIn
         }
 
         internal void AddLocationListener(ILocationListener l) { lock (Sync) if (!listeners.Contains(l)) listeners.Add(l); }
+        internal void RemoveLocationListener(ILocationListener l) { lock (Sync) listeners.Remove(l); }
 
         internal void SetLocation(Location l)
         {

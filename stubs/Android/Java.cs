@@ -45,6 +45,14 @@ namespace Java.Lang
     public static class Math { }
 }
 
+namespace Java.IO
+{
+    public class IOException : Exception
+    {
+        public IOException(string message) : base(message) { }
+    }
+}
+
 namespace Java.Util
 {
     public class Locale : Java.Lang.Object

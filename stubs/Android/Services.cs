@@ -71,6 +71,8 @@ namespace Android.Locations
         {
             Host.Current.AddLocationListener(listener);
         }
+
+        public void RemoveUpdates(ILocationListener listener) { Host.Current.RemoveLocationListener(listener); }
     }
 
     public class Address : Java.Lang.Object
@@ -92,8 +94,11 @@ namespace Android.Locations
             if (string.IsNullOrEmpty(baseUrl)) baseUrl = "http://maps.googleapis.com/";
             if (!baseUrl.EndsWith("/")) baseUrl += "/";
             string xml;
+            // Without a connection, or when the service can't be reached, Android's geocoder throws IOException.
+            if (Host.Current.Network == "none") throw new Java.IO.IOException("Service not Available");
             using (var client = new WebClient { Encoding = Encoding.UTF8 })
-                xml = client.DownloadString(baseUrl + "maps/api/geocode/xml?address=" + Uri.EscapeDataString(locationName ?? "") + "&sensor=false");
+                try { xml = client.DownloadString(baseUrl + "maps/api/geocode/xml?address=" + Uri.EscapeDataString(locationName ?? "") + "&sensor=false"); }
+                catch (WebException e) { throw new Java.IO.IOException(e.Message); }
             var list = new List<Address>();
             var root = XDocument.Parse(xml).Root;
             if ((string)root.Element("status") != "OK") return list;

@@ -87,6 +87,7 @@ namespace Android.Widget
         internal string Drawable { get; private set; }
         /// <summary>Throws Resources.NotFoundException for a drawable the app does not have.</summary>
         public void SetImageResource(int resId) { Drawable = Host.Current.Res.DrawableName(resId); }
+        public void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable == null ? null : drawable.ToString(); }
     }
 
     public class FrameLayout : ViewGroup

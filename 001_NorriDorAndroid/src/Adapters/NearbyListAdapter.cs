@@ -71,6 +71,10 @@ namespace NorriDor.Android.Adapters
             {
                 image.SetImageResource(Resource.Drawable.DieselSmall);
             }
+            else
+            {
+                image.SetImageDrawable(null);
+            }
       
             return view;
         }

@@ -40,7 +40,8 @@ namespace NorriDor.Android.Screens
         public ProgressDialog progress;
         public global::Android.App.Activity currentActivity;
         /// <summary>
-        /// One receiver instance per screen; OnCreate and every OnResume register it again.
+        /// One receiver instance per screen; OnCreate and every OnResume register it again, and
+        /// OnPause unregisters it.
         /// </summary>
         private ConnectionHandler handler = new ConnectionHandler();
 
@@ -263,12 +264,18 @@ namespace NorriDor.Android.Screens
         }
 
         /// <summary>
-        /// The timestamp set here is what OnResume measures the away time from.
+        /// The timestamp set here is what OnResume measures the away time from. The connectivity
+        /// receiver and the location updates stop here; OnResume starts them again.
         /// </summary>
         protected override void OnPause()
         {
             LastActivity = DateTime.Now;
             IsInBackground = true;
+            UnregisterReceiver(handler);
+            if (_locationManager != null)
+            {
+                _locationManager.RemoveUpdates(this);
+            }
             base.OnPause();
         }
 
@@ -386,8 +393,8 @@ namespace NorriDor.Android.Screens
 
 
         /// <summary>
-        /// Replaces the location whatever the accuracy; updates arrive only after
-        /// RequestLocationUpdates in OnResume.
+        /// Replaces the location whatever the accuracy; updates arrive only between
+        /// RequestLocationUpdates in OnResume and RemoveUpdates in OnPause.
         /// </summary>
         public void OnLocationChanged(Location location)
         {

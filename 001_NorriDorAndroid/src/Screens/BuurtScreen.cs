@@ -183,6 +183,11 @@ namespace NorriDor.Android.Screens
         {
             if (CurrentLocation != null)
             {
+                // A dialog from a load that has not finished yet is closed before the new one.
+                if (progress != null)
+                {
+                    progress.Dismiss();
+                }
                 progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, Resources.GetText(Resource.String.Loading), true);
 
                 new Thread(new ThreadStart(delegate
@@ -270,8 +275,8 @@ namespace NorriDor.Android.Screens
                 alert.Show();
             }
 
-            // Reached on both success and error, so the dialog from GetPartners is always hidden.
-            progress.Hide();
+            // Reached on both success and error, so the dialog from GetPartners is always dismissed.
+            progress.Dismiss();
         }
 
         #region Locatie functies
@@ -335,7 +340,6 @@ namespace NorriDor.Android.Screens
                 else if (CookieManager.GetCookieValue("MainTab") == "1")
                 {
                     // Force the map in again
-                    progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, Resources.GetText(Resource.String.Loading), true);
                     InitMapFragment();
 
                     // Separate ifs rather than else-if; a label matches at most one of them.
@@ -431,8 +435,8 @@ namespace NorriDor.Android.Screens
                     fuelcatcolon = GetBalanceInfoResponse.FuelCats;
                 }
 
-                // CurrentLocation is read on the worker thread without a null check; callers reach
-                // this only after SetupMapIfNeeded.
+                // CurrentLocation is read on the worker thread without a null check; SetupMapIfNeeded
+                // starts this only with a location.
                 decimal lat = Convert.ToDecimal(CurrentLocation.Latitude);
                 decimal lon = Convert.ToDecimal(CurrentLocation.Longitude);
 
@@ -466,10 +470,10 @@ namespace NorriDor.Android.Screens
                 foreach (var partner in nearbyresponse.PartnerResult.Partners)
                 {
                     BitmapDescriptor icon = BitmapDescriptorFactory.FromResource(partnericon);
-                    // Coordinates are parsed with the invariant culture, which accepts "52.37" but
-                    // rejects a minus sign because of AllowDecimalPoint.
-                    Double latitude = Double.Parse(partner.Address.Latitude, NumberStyles.AllowDecimalPoint, NumberFormatInfo.InvariantInfo);
-                    Double longitude = Double.Parse(partner.Address.Longitude, NumberStyles.AllowDecimalPoint, NumberFormatInfo.InvariantInfo);
+                    // Coordinates are parsed with the invariant culture, which accepts "52.37" and a
+                    // minus sign.
+                    Double latitude = Double.Parse(partner.Address.Latitude, NumberStyles.Float, NumberFormatInfo.InvariantInfo);
+                    Double longitude = Double.Parse(partner.Address.Longitude, NumberStyles.Float, NumberFormatInfo.InvariantInfo);
 
                     MarkerOptions marker = new MarkerOptions()
                    .SetPosition(new LatLng(latitude, longitude))
@@ -490,7 +494,7 @@ namespace NorriDor.Android.Screens
                 alert.Show();
             }
 
-            progress.Hide();
+            progress.Dismiss();
         }
 
         public void DialogClicked(object sender, DialogClickEventArgs args)
@@ -537,8 +541,10 @@ namespace NorriDor.Android.Screens
                 _map = _mapFragment.Map;
             }
 
-            if (_map != null)
+            if (_map != null && CurrentLocation != null)
             {
+                // Shown only when a load starts, which dismisses it when it ends.
+                progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, Resources.GetText(Resource.String.Loading), true);
                 GetMapPartners(CategoryId);
 
                 var tabedActivity1 = (TabActivity)CurrentActivity;
@@ -560,7 +566,7 @@ namespace NorriDor.Android.Screens
                 Intent intent;
                 intent = new Intent(this, typeof(PartnerDetailsScreen));
 
-                Partner partner = new Partner();
+                Partner partner = null;
                 // Matches by name and keeps the last match, so two partners with the same name
                 // both lead to the last one.
                 foreach (Partner p in nearbyresponse.PartnerResult.Partners)
@@ -571,11 +577,11 @@ namespace NorriDor.Android.Screens
                     }
                 }
 
-                // Animate to the position of the detailed pop-up
-                _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(Convert.ToDouble(partner.Address.Latitude) - 0.01, Convert.ToDouble(partner.Address.Longitude) - 0.01), 12.0f));
-
                 if (partner != null)
                 {
+                    // Animate to the position of the detailed pop-up
+                    _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(Convert.ToDouble(partner.Address.Latitude, CultureInfo.InvariantCulture) - 0.01, Convert.ToDouble(partner.Address.Longitude, CultureInfo.InvariantCulture) - 0.01), 12.0f));
+
                     intent.PutExtra("Name", partner.FullName);
                     intent.PutExtra("Street", partner.Address.Address1 + " " + partner.Address.HouseNumber);
                     intent.PutExtra("ZipcodeCity", partner.Address.ZipCode + " " + partner.Address.City);

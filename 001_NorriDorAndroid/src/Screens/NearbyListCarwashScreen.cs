@@ -54,9 +54,9 @@ namespace NorriDor.Android.Screens
                 partnerListView.ItemClick += (sender, e) =>
                 {
                     var intent = new Intent(this, typeof(PartnerDetailsScreen));
-                    // The partner is taken from the last stored response by list position. The
-                    // "Id" extra is 1-based.
-                    var partner = nearbyresponse.PartnerResult.Partners[e.Position];
+                    // The partner is taken from the adapter shown by list position. The "Id" extra
+                    // is 1-based.
+                    var partner = nearbyListAdapter[e.Position];
                     intent.PutExtra("Id", e.Position + 1);
                     intent.PutExtra("Name", partner.FullName);
                     intent.PutExtra("Street", partner.Address.Address1 + " " + partner.Address.HouseNumber);
@@ -87,6 +87,11 @@ namespace NorriDor.Android.Screens
             // Without a current location nothing is requested and no progress dialog appears.
             if (CurrentLocation != null)
             {
+                // A dialog from a load that has not finished yet is closed before the new one.
+                if (progress != null)
+                {
+                    progress.Dismiss();
+                }
                 progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, this.Resources.GetText(Resource.String.Loading), true);
 
                 new Thread(new ThreadStart(() =>
@@ -141,6 +146,7 @@ namespace NorriDor.Android.Screens
                 else
                 {
                     partnerListView.Visibility = ViewStates.Invisible;
+                    error.Visibility = ViewStates.Visible;
                     error.Text = this.Resources.GetText(Resource.String.ErrorLoadingCarwash);
                 }
             }
@@ -154,7 +160,7 @@ namespace NorriDor.Android.Screens
                 alertDialog.Show();
             }
 
-            progress.Hide();
+            progress.Dismiss();
         }
     }
     

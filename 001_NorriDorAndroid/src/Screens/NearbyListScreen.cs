@@ -40,8 +40,8 @@ namespace NorriDor.Android.Screens
             context = this;
             SetContentView(Resource.Layout.NearbyListScreen);
 
-            // Shown before the background load starts and hidden only at the end of ShowTabs, so
-            // every path through ShowTabs must reach that Hide call.
+            // Shown before the background load starts and dismissed only at the end of ShowTabs, so
+            // every path through ShowTabs must reach that Dismiss call.
             this.progress = ProgressDialog.Show(context, string.Empty, Resources.GetText(Resource.String.screen_message_loading), true);
             GetBalance();
         }
@@ -91,8 +91,8 @@ namespace NorriDor.Android.Screens
 
         /// <summary>
         /// Routes each visible service to its list screen by comparing the display name against
-        /// localized labels, so a name that matches no label gets a tab with an empty intent. Tab
-        /// tags are the display names, so two services with the same name share a tag.
+        /// localized labels, so a name that matches no label gets no tab. Tab tags are the display
+        /// names, so two services with the same name share a tag.
         /// </summary>
         public void ShowTabs(BalanceResponse response)
         {
@@ -102,7 +102,6 @@ namespace NorriDor.Android.Screens
             {
                 if (mobilityService.ShowInNearby)
                 {
-                    active = true;
                     var mobilityServiceName = mobilityService.Name;
                     var mobilityServiceKey = mobilityService.Key.ToLower();
                     // Any name containing "horeca" is relabelled first so it matches the
@@ -134,7 +133,7 @@ namespace NorriDor.Android.Screens
                     }
                     else
                     {
-                        nextScreen = new Intent();
+                        continue;
                     }
 
                     var inflater = LayoutInflater.From(TabHost.Context);
@@ -148,6 +147,7 @@ namespace NorriDor.Android.Screens
                     tabSpec.SetIndicator(layout);
                     tabSpec.SetContent(nextScreen);
                     TabHost.AddTab(tabSpec);
+                    active = true;
                 }
             }
 
@@ -192,7 +192,7 @@ namespace NorriDor.Android.Screens
                 TabHost.Visibility = ViewStates.Invisible;
             }
 
-            this.progress.Hide();
+            this.progress.Dismiss();
         }
     }
 }

@@ -48,9 +48,9 @@ namespace NorriDor.Android.Screens
                 partnerListView.ItemClick += (sender, e) =>
                 {
                     var partnerDetailsScreen = new Intent(this, typeof(PartnerDetailsScreen));
-                    // Positions map straight onto the response array, because the adapter is built
-                    // from that same array.
-                    var partner = this.nearbyresponse.PartnerResult.Partners[e.Position];
+                    // The partner is taken from the adapter shown, which a reload still running does
+                    // not change.
+                    var partner = this.nearbyListAdapter[e.Position];
 
                     // Id is the 1-based list position, for example the fourth row gives 4; it is
                     // not a partner identifier.
@@ -83,6 +83,11 @@ namespace NorriDor.Android.Screens
         {
             if (CurrentLocation != null)
             {
+                // A dialog from a load that has not finished yet is closed before the new one.
+                if (this.progress != null)
+                {
+                    this.progress.Dismiss();
+                }
                 // The dialog is owned by the tab host activity, so it shows above the whole tabbed
                 // screen.
                 this.progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, Resources.GetText(Resource.String.screen_message_loading), true);
@@ -129,7 +134,7 @@ namespace NorriDor.Android.Screens
         }
 
         /// <summary>
-        /// An error message takes priority over results; the dialog is hidden on every path.
+        /// An error message takes priority over results; the dialog is dismissed on every path.
         /// </summary>
         protected void ShowPartners(NearByResponse nearbyresponse)
         {
@@ -148,9 +153,8 @@ namespace NorriDor.Android.Screens
                 }
                 else
                 {
-                    // On an empty result the error text is set but its visibility is left
-                    // unchanged.
                     this.partnerListView.Visibility = ViewStates.Invisible;
+                    this.error.Visibility = ViewStates.Visible;
                     error.Text = Resources.GetText(Resource.String.partner_not_found);
                 }
             }
@@ -167,7 +171,7 @@ namespace NorriDor.Android.Screens
                 dlg.Show();
             }
 
-            this.progress.Hide();
+            this.progress.Dismiss();
         }
     }
 }

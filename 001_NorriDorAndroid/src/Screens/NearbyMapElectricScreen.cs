@@ -49,12 +49,9 @@ namespace NorriDor.Android.Screens
 
             error = FindViewById<TextView>(Resource.Id.error);
 
-            if (bundle == null)
-            {
-                // map objects are inside a tertiary layout that frame represents
-                frame = FindViewById<FrameLayout>(Resource.Id.content_map_frame);
-                fragmentManager = this.SupportFragmentManager;
-            }
+            // map objects are inside a tertiary layout that frame represents
+            frame = FindViewById<FrameLayout>(Resource.Id.content_map_frame);
+            fragmentManager = this.SupportFragmentManager;
 
             if (IsGoogleMapsInstalled())
             {
@@ -135,7 +132,12 @@ namespace NorriDor.Android.Screens
             if (IsGoogleMapsInstalled())
             {
                 // Shown before the map setup, which starts the partner lookup, so the dialog is up
-                // before AddMarkersToMap hides it.
+                // before AddMarkersToMap dismisses it.
+                // A dialog from a lookup that has not finished yet is closed before the new one.
+                if (progress != null)
+                {
+                    progress.Dismiss();
+                }
                 progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, this.Resources.GetText(Resource.String.Loading), true);
 
                 base.OnResumeFragments();
@@ -190,8 +192,8 @@ namespace NorriDor.Android.Screens
                         fuelCatsString = balance.FuelCats;
                     }
 
-                    // CurrentLocation is read before the search spot is checked, so a null
-                    // location throws here even when a valid search spot would replace it.
+                    // CurrentLocation, never null after SetCurrentLocation, is the default centre;
+                    // a valid search spot replaces it.
                     decimal lat = Convert.ToDecimal(CurrentLocation.Latitude);
                     decimal lon = Convert.ToDecimal(CurrentLocation.Longitude);
 
@@ -204,7 +206,7 @@ namespace NorriDor.Android.Screens
 
                     // Asks for category 5 partners at the chosen point. The argument 50 is 10 in
                     // the car wash screen, and 100 and 0 match there.
-                    nearbyresponse = NearbyManager.GetPartners(lat, lon, 100, 50, 0, new int[] { PartnerCategoryId }, fuelCatsString);
+                    var nearbyresponse = NearbyManager.GetPartners(lat, lon, 100, 50, 0, new int[] { PartnerCategoryId }, fuelCatsString);
 
                     RunOnUiThread(() =>
                         {
@@ -216,6 +218,8 @@ namespace NorriDor.Android.Screens
 
         void AddMarkersToMap(NearByResponse nearbyresponse)
         {
+            // Stored on the UI thread so OnInfoWindowClick can find the partner behind a marker.
+            this.nearbyresponse = nearbyresponse;
             if (string.IsNullOrEmpty(nearbyresponse.ErrorMessage))
             {
                 if (nearbyresponse.PartnerResult.Partners.Length > 0)
@@ -257,9 +261,9 @@ namespace NorriDor.Android.Screens
                 AlertDialog alert11 = alert.Create();
                 alert11.Show();
             }
-            // Hides the dialog opened in OnResumeFragments on every path: pins drawn, empty result
+            // Dismisses the dialog opened in OnResumeFragments on every path: pins drawn, empty result
             // or error.
-            progress.Hide();
+            progress.Dismiss();
         }
 
         public void DialogClicked(object sender, DialogClickEventArgs args)
@@ -324,6 +328,11 @@ namespace NorriDor.Android.Screens
                 // device position, the same choice GetPartners makes.
                 _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(latitude, longitude), 12));
             }
+            else if (progress != null)
+            {
+                // Without a map no lookup starts, so nothing else would close the dialog.
+                progress.Dismiss();
+            }
         }
 
         public void OnInfoWindowClick(Marker marker)
@@ -332,7 +341,7 @@ namespace NorriDor.Android.Screens
             {
                 var intent = new Intent(this, typeof(PartnerDetailsScreen));
 
-                Partner partner = new Partner();
+                Partner partner = null;
 
                 foreach (var p in nearbyresponse.PartnerResult.Partners)
                 {
@@ -390,11 +399,11 @@ namespace NorriDor.Android.Screens
             if (CurrentLocation == null)
             {
                 // Falls back to the location stored by an earlier run. If none is stored,
-                // CurrentLocation stays null.
+                // CurrentLocation is an empty location at 0, 0.
+                CurrentLocation = new Location(string.Empty);
                 var temp = MwcDatabase.GetCachedLocation();
                 if (temp != null)
                 {
-                    CurrentLocation = new Location(string.Empty);
                     CurrentLocation.Latitude = temp.Lat;
                     CurrentLocation.Longitude = temp.Lon;
                 }

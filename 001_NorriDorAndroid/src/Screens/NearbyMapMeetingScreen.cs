@@ -53,12 +53,9 @@ namespace NorriDor.Android.Screens
             // Get the UI elements
             this.error = this.FindViewById<TextView>(Resource.Id.error);
 
-            // The frame and fragment manager are assigned only when there is no saved state.
-            if (null == bundle)
-            {
-                this.frame = this.FindViewById<FrameLayout>(Resource.Id.mapFrame);
-                this.fragmentManager = SupportFragmentManager;
-            }
+            // The frame and fragment manager are assigned on every create, also from saved state.
+            this.frame = this.FindViewById<FrameLayout>(Resource.Id.mapFrame);
+            this.fragmentManager = SupportFragmentManager;
 
             // Map setup needs Google Play Services. Without them, the user is offered the install
             // and cannot dismiss the prompt.
@@ -135,7 +132,12 @@ namespace NorriDor.Android.Screens
             if(IsGoogleMapsInstalled())
             {
             // The dialog is shown before setup because GetPartners runs asynchronously and
-            // AddMarkersToMap hides it when results arrive.
+            // AddMarkersToMap dismisses it when results arrive.
+            // A dialog from a lookup that has not finished yet is closed before the new one.
+            if (progress != null)
+            {
+                progress.Dismiss();
+            }
             progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, Resources.GetText(Resource.String.loading1), true);
 
             base.OnResumeFragments();
@@ -205,7 +207,7 @@ namespace NorriDor.Android.Screens
                 // The category array holds the literal 4, the same value as PartnerCategoryId.
                 // Keep the two equal if either changes. The result is stored in the field because
                 // OnInfoWindowClick looks partners up in it later.
-                nearbyresponse = NorriDor.Business.Managers.NearbyManager.GetPartners(lat, lon, 100, 10, 0, new[] { 4 }, fuelcats);
+                var nearbyresponse = NorriDor.Business.Managers.NearbyManager.GetPartners(lat, lon, 100, 10, 0, new[] { 4 }, fuelcats);
                 // Map and view calls must run on the UI thread, so the marker work is posted back
                 // instead of done on this worker thread.
                 RunOnUiThread(() => AddMarkersToMap(nearbyresponse));
@@ -214,6 +216,8 @@ namespace NorriDor.Android.Screens
 
         private void AddMarkersToMap(NearByResponse nearbyresponse)
         {
+            // Stored on the UI thread so OnInfoWindowClick can find the partner behind a marker.
+            this.nearbyresponse = nearbyresponse;
             if (string.IsNullOrEmpty(nearbyresponse.ErrorMessage))
             {
                 if (nearbyresponse.PartnerResult.Partners.Length > 0)
@@ -229,11 +233,10 @@ namespace NorriDor.Android.Screens
                     {
                         BitmapDescriptor image = BitmapDescriptorFactory.FromResource(partnericon);
 
-                        // Coordinates are parsed with invariant culture and only a decimal point
-                        // allowed, so "52.37" parses the same on a Dutch-locale device. A leading
-                        // minus sign is not among the allowed styles.
-                        double latitude = double.Parse(l.Address.Latitude, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.NumberFormatInfo.InvariantInfo);
-                        double longitude = double.Parse(l.Address.Longitude, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.NumberFormatInfo.InvariantInfo);
+                        // Coordinates are parsed with invariant culture, so "52.37" parses the same
+                        // under any device locale, and a leading minus sign is allowed.
+                        double latitude = double.Parse(l.Address.Latitude, System.Globalization.NumberStyles.Float, System.Globalization.NumberFormatInfo.InvariantInfo);
+                        double longitude = double.Parse(l.Address.Longitude, System.Globalization.NumberStyles.Float, System.Globalization.NumberFormatInfo.InvariantInfo);
 
                         var marker = new MarkerOptions()
                                         .SetPosition(new LatLng(latitude, longitude))
@@ -263,9 +266,9 @@ namespace NorriDor.Android.Screens
                 dialog.Show();
             }
 
-            // The progress dialog shown in OnResumeFragments is hidden on every path: markers
+            // The progress dialog shown in OnResumeFragments is dismissed on every path: markers
             // added, empty result or error.
-            progress.Hide();
+            progress.Dismiss();
         }
 
         public void DialogClicked(object sender, DialogClickEventArgs args)
@@ -333,6 +336,11 @@ namespace NorriDor.Android.Screens
                 // Zoom level 12 centres the camera on the chosen or device location.
                 _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(lat, lon), 12));
             }
+            else if (progress != null)
+            {
+                // Without a map no lookup starts, so nothing else would close the dialog.
+                progress.Dismiss();
+            }
         }
 
         public void OnInfoWindowClick(Marker marker)
@@ -340,10 +348,10 @@ namespace NorriDor.Android.Screens
             if (marker != null)
             {
                 var intent = new Intent(this, typeof(PartnerDetailsScreen));
-                var partner = new Partner();
+                Partner partner = null;
                 // The tapped marker is matched to a partner by title, which is the partner's
                 // FullName. When two partners share a name, the last one in the array wins. With
-                // no match, the freshly constructed Partner stays selected.
+                // no match, partner stays null and nothing opens.
                 foreach (var p in nearbyresponse.PartnerResult.Partners)
                     if (p.FullName == marker.Title)
                         partner = p;
@@ -394,10 +402,10 @@ namespace NorriDor.Android.Screens
             // With no fresh fix, the last position saved in the local database is used instead.
             if (CurrentLocation == null)
             {
+                CurrentLocation = new Location(string.Empty);
                 NorriDor.Business.BL.CustomLocation customLocation = NorriDor.DL.MwcDatabase.GetCachedLocation();
                 if (customLocation != null)
                 {
-                    CurrentLocation = new Location(string.Empty);
                     CurrentLocation.Latitude = customLocation.Lat;
                     CurrentLocation.Longitude = customLocation.Lon;
                 }

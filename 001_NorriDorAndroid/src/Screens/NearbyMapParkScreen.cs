@@ -53,11 +53,8 @@ namespace NorriDor.Android.Screens
             // Get the UI elements
             this.error = this.FindViewById<TextView>(Resource.Id.error);
 
-            if (null == bundle)
-            {
-                this.frame = this.FindViewById<FrameLayout>(Resource.Id.mapFrame);
-                this.fragmentManager = SupportFragmentManager;
-            }
+            this.frame = this.FindViewById<FrameLayout>(Resource.Id.mapFrame);
+            this.fragmentManager = SupportFragmentManager;
 
             // Map setup needs Google Play Services. Otherwise, the user gets a prompt to install
             // them that cannot be dismissed.
@@ -131,7 +128,12 @@ namespace NorriDor.Android.Screens
         {
             if(IsGoogleMapsInstalled())
             {
-            // Shown before setup because GetPartners is asynchronous and AddMarkersToMap hides it.
+            // Shown before setup because GetPartners is asynchronous and AddMarkersToMap dismisses it.
+            // A dialog from a lookup that has not finished yet is closed before the new one.
+            if (progress != null)
+            {
+                progress.Dismiss();
+            }
             progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, Resources.GetText(Resource.String.loading1), true);
 
             base.OnResumeFragments();
@@ -192,7 +194,7 @@ namespace NorriDor.Android.Screens
                 // CurrentLocation is written by SetCurrentLocation on the UI thread before this
                 // thread starts. A valid user search location replaces it, matching the camera
                 // centre in SetupMapIfNeeded.
-                nearbyresponse = NorriDor.Business.Managers.NearbyManager.GetPartners(lat, lon, 100, 50, 0, new[] { 2 }, fuelcats);
+                var nearbyresponse = NorriDor.Business.Managers.NearbyManager.GetPartners(lat, lon, 100, 50, 0, new[] { 2 }, fuelcats);
                 // Map and view calls must run on the UI thread, so the marker work is posted back
                 // from the worker thread.
                 RunOnUiThread(() => AddMarkersToMap(nearbyresponse));
@@ -201,6 +203,8 @@ namespace NorriDor.Android.Screens
 
         private void AddMarkersToMap(NearByResponse nearbyresponse)
         {
+            // Stored on the UI thread so OnInfoWindowClick can find the partner behind a marker.
+            this.nearbyresponse = nearbyresponse;
             if (string.IsNullOrEmpty(nearbyresponse.ErrorMessage))
             {
                 if (nearbyresponse.PartnerResult.Partners.Length > 0)
@@ -216,11 +220,10 @@ namespace NorriDor.Android.Screens
                     {
                         BitmapDescriptor image = BitmapDescriptorFactory.FromResource(partnericon);
 
-                        // Coordinates are parsed with invariant culture and only a decimal point
-                        // allowed, so "52.37" parses the same under any device locale. A leading
-                        // minus sign is not among the allowed styles.
-                        double latitude = double.Parse(l.Address.Latitude, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.NumberFormatInfo.InvariantInfo);
-                        double longitude = double.Parse(l.Address.Longitude, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.NumberFormatInfo.InvariantInfo);
+                        // Coordinates are parsed with invariant culture, so "52.37" parses the same
+                        // under any device locale, and a leading minus sign is allowed.
+                        double latitude = double.Parse(l.Address.Latitude, System.Globalization.NumberStyles.Float, System.Globalization.NumberFormatInfo.InvariantInfo);
+                        double longitude = double.Parse(l.Address.Longitude, System.Globalization.NumberStyles.Float, System.Globalization.NumberFormatInfo.InvariantInfo);
 
                         var marker = new MarkerOptions()
                                         .SetPosition(new LatLng(latitude, longitude))
@@ -250,8 +253,8 @@ namespace NorriDor.Android.Screens
                 dialog.Show();
             }
 
-            // The progress dialog from OnResumeFragments is hidden on every path.
-            progress.Hide();
+            // The progress dialog from OnResumeFragments is dismissed on every path.
+            progress.Dismiss();
         }
 
         public void DialogClicked(object sender, DialogClickEventArgs args)
@@ -315,6 +318,11 @@ namespace NorriDor.Android.Screens
                 // Zoom level 12 centres the camera on the chosen or device location.
                 _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(lat, lon), 12));
             }
+            else if (progress != null)
+            {
+                // Without a map no lookup starts, so nothing else would close the dialog.
+                progress.Dismiss();
+            }
         }
 
         public void OnInfoWindowClick(Marker marker)
@@ -322,9 +330,9 @@ namespace NorriDor.Android.Screens
             if (marker != null)
             {
                 var intent = new Intent(this, typeof(PartnerDetailsScreen));
-                var partner = new Partner();
+                Partner partner = null;
                 // The tapped marker is matched by title, which is FullName. With duplicate names,
-                // the last match wins. With no match, the new empty Partner stays selected.
+                // the last match wins. With no match, partner stays null and nothing opens.
                 foreach (var p in nearbyresponse.PartnerResult.Partners)
                     if (p.FullName == marker.Title)
                         partner = p;
@@ -374,10 +382,10 @@ namespace NorriDor.Android.Screens
             // With no fresh fix, the last position saved in the local database is used.
             if (CurrentLocation == null)
             {
+                CurrentLocation = new Location(string.Empty);
                 NorriDor.Business.BL.CustomLocation customLocation = NorriDor.DL.MwcDatabase.GetCachedLocation();
                 if (customLocation != null)
                 {
-                    CurrentLocation = new Location(string.Empty);
                     CurrentLocation.Latitude = customLocation.Lat;
                     CurrentLocation.Longitude = customLocation.Lon;
                 }

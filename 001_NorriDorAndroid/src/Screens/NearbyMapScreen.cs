@@ -90,7 +90,6 @@ namespace NorriDor.Android.Screens
         {
             if(mob.ShowInNearby)
             {
-                hasNearbyTabs = true;
                 var name = mob.Name;
                 var key = mob.Key.ToLower();
 
@@ -127,8 +126,8 @@ namespace NorriDor.Android.Screens
                 }
                 else
                 {
-                    // An unmatched service still gets a tab, with an empty intent as its content.
-                    newIntent = new Intent ();
+                    // An unmatched service gets no tab.
+                    continue;
                 }
 
                 View tabview = LayoutInflater.From(TabHost.Context).Inflate(NorriDor.Android.Resource.Drawable.NearbyMapTab, null);
@@ -143,6 +142,7 @@ namespace NorriDor.Android.Screens
                 tabSpec.SetContent(newIntent);
 
                 TabHost.AddTab(tabSpec);
+                hasNearbyTabs = true;
             }
         }   
 
@@ -193,8 +193,8 @@ namespace NorriDor.Android.Screens
 
         }
 
-        // Hides the dialog shown in OnCreate on both branches, including when no tab was added.
-        progress.Hide ();
+        // Dismisses the dialog shown in OnCreate on both branches, including when no tab was added.
+        progress.Dismiss ();
                 
     }
 	}

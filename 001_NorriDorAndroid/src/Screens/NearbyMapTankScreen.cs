@@ -57,14 +57,10 @@ namespace NorriDor.Android.Screens
 
 			error = FindViewById<TextView> (Resource.Id.NearbyMapNoResults);
 
-			// frame and fragmentManager are set only on a fresh start; when the activity is
-			// recreated from a bundle they stay null and InitMapFragment would dereference them.
-			if (bundle == null) 
-			{
-
-				frame = FindViewById<FrameLayout> (Resource.Id.map);
-				fragmentManager = SupportFragmentManager;
-			}
+			// frame and fragmentManager are set on every create, also when the activity is
+			// recreated from a bundle, because InitMapFragment and OnPause need them.
+			frame = FindViewById<FrameLayout> (Resource.Id.map);
+			fragmentManager = SupportFragmentManager;
 
 
 
@@ -158,6 +154,11 @@ namespace NorriDor.Android.Screens
 		{	
 	        if(IsGoogleMapsInstalled())
 	        {  
+	        	// A dialog from a lookup that has not finished yet is closed before the new one.
+	        	if (progress != null)
+	        	{
+	        		progress.Dismiss();
+	        	}
 	        	progress = ProgressDialog.Show (NearbyListScreen.context, string.Empty, Resources.GetText (NorriDor.Android.Resource.String.loading), true);
 
 	            base.OnResumeFragments();           
@@ -234,7 +235,7 @@ namespace NorriDor.Android.Screens
 				
 				// The numbers 100, 50 and 0 are passed to GetPartners as they stand, with only the
 				// fuel category selected.
-				nearbyresponse = NearbyManager.GetPartners(lat, lon, 100, 50, 0, new int[]{PartnerCategoryId}, fuelCatIds);
+				var nearbyresponse = NearbyManager.GetPartners(lat, lon, 100, 50, 0, new int[]{PartnerCategoryId}, fuelCatIds);
 
 				RunOnUiThread (() => 
 				                {
@@ -249,6 +250,8 @@ namespace NorriDor.Android.Screens
 
 		private void AddMarkersToMap(NorriDor.Business.NearbyService.NearByResponse nearbyresponse)
 		{
+			// Stored on the UI thread so OnInfoWindowClick can find the partner behind a marker.
+			this.nearbyresponse = nearbyresponse;
 			if (string.IsNullOrEmpty(nearbyresponse.ErrorMessage)) 
 			{
 				if (nearbyresponse.PartnerResult.Partners.Length > 0) 
@@ -262,10 +265,10 @@ namespace NorriDor.Android.Screens
 					{
                         var ico=BitmapDescriptorFactory.FromResource(partnericon);
 					    
-						// Parses with invariant culture and decimal points only, so a comma
-						// separator or a minus sign makes Parse throw.
-						double dlat=Double.Parse(partner.Address.Latitude,NumberStyles.AllowDecimalPoint,System.Globalization.NumberFormatInfo.InvariantInfo);
-					    double dlon=Double.Parse(partner.Address.Longitude,NumberStyles.AllowDecimalPoint,System.Globalization.NumberFormatInfo.InvariantInfo);
+						// Parses with invariant culture, so a dot is the decimal separator and a
+						// minus sign (west or south) is allowed.
+						double dlat=Double.Parse(partner.Address.Latitude,NumberStyles.Float,System.Globalization.NumberFormatInfo.InvariantInfo);
+					    double dlon=Double.Parse(partner.Address.Longitude,NumberStyles.Float,System.Globalization.NumberFormatInfo.InvariantInfo);
 					    var opt=new MarkerOptions()
                             .SetPosition(new LatLng(dlat,dlon))
                             .InvokeIcon(ico)
@@ -294,8 +297,8 @@ namespace NorriDor.Android.Screens
 				alertDialog.Show ();
 			}
 
-			// Hides the progress dialog shown in OnResumeFragments on every outcome.
-			progress.Hide ();
+			// Dismisses the progress dialog shown in OnResumeFragments on every outcome.
+			progress.Dismiss ();
 		}
 
 		public void DialogClicked(object sender, global::Android.Content.DialogClickEventArgs args) 
@@ -327,7 +330,7 @@ namespace NorriDor.Android.Screens
 
 		/// <summary>
 		/// Sets up the map only once the fragment returns a GoogleMap; until then _map stays null
-		/// and nothing here runs.
+		/// and only the loading dialog is dismissed.
 		/// </summary>
 		private void SetupMapIfNeeded()
 		{
@@ -368,6 +371,11 @@ namespace NorriDor.Android.Screens
 				// 0,0.
 				_map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(currentlat, currentlon),12f));
 			}
+			else if (progress != null)
+			{
+				// Without a map no lookup starts, so nothing else would close the dialog.
+				progress.Dismiss();
+			}
 		}	
 
 		
@@ -377,7 +385,7 @@ namespace NorriDor.Android.Screens
 	        {
 	            var intent=new Intent(this,typeof(PartnerDetailsScreen));
 	        
-				var partnersnear_choosen = new NorriDor.Business.NearbyService.Partner() ;
+				NorriDor.Business.NearbyService.Partner partnersnear_choosen = null;
 
 				// Finds the partner by comparing the marker title with FullName; with duplicate
 				// names the last match wins.
@@ -389,8 +397,8 @@ namespace NorriDor.Android.Screens
 					}
 				}
 				
-				// This check is always true, because the variable starts as a new Partner and with
-				// no match that empty Partner is passed on.
+				// With no match, for example a marker left from an earlier lookup, the variable
+				// stays null and nothing opens.
 				if (partnersnear_choosen != null) 
 				{
 					intent.PutExtra ("Name", partnersnear_choosen.FullName);

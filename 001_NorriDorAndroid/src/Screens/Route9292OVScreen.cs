@@ -37,6 +37,7 @@ namespace NorriDor.Android.Screens
         var webView = FindViewById<WebView>(NorriDor.Android.Resource.Id.RouteWebView);
    		customProgress = new ProgressDialog(this);
         customProgress.SetMessage (Resources.GetText (NorriDor.Android.Resource.String.loading));
+        customProgress.Show ();
        
         webView.Settings.JavaScriptEnabled = true;
         webView.LoadUrl ("http://m.ns.nl/planner.action?lang=nl");
@@ -48,9 +49,8 @@ namespace NorriDor.Android.Screens
 
 		protected override void OnResume() 
 		{
-			// The dialog is shown on every resume but hidden only when a page finishes loading, so
-			// a resume without a new load leaves it showing.
-			customProgress.Show ();
+			// The dialog is shown in OnCreate, where the page load starts, and dismissed when a page
+			// finishes loading, so a resume without a new load does not show it.
 			base.OnResume();
 		}
 		
@@ -67,7 +67,7 @@ namespace NorriDor.Android.Screens
 
 			public override void OnPageFinished (WebView view, string url)
 			{
-				customProgress.Hide();
+				customProgress.Dismiss();
 			}
 		}
 	}

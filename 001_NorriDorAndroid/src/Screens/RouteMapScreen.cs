@@ -98,48 +98,69 @@ namespace NorriDor.Android.Screens
 				}
 				else 
 				{					
-					var dirflg = typeOfRoute;
-					
-					// Any start text equal to the localized label, typed or set by the button,
-					// uses the device position instead of geocoding.
-					if(fromTv.Text == Resources.GetText(Resource.String.current_location))
+					try
 					{
-						lat = CurrentLocation.Latitude;
-						lon = CurrentLocation.Longitude;
-					}
-					else{
-						
-						Geocoder geo = new Geocoder(this, Java.Util.Locale.Default);				
-						IList<Address> address = geo.GetFromLocationName(fromTv.Text, 1);					
-							
-						if(address.Count > 0)
-						{		
-							lat = address[0].Latitude;
-							lon = address[0].Longitude;			
-						}
-					}
+						var dirflg = typeOfRoute;
 					
-					// Zero in either coordinate counts as no start found (a geocoding miss leaves
-					// both at 0), so nothing opens and no message is shown.
-					if(lat != 0 && lon != 0)
-					{							
-						Geocoder geo1 = new Geocoder(this, Java.Util.Locale.Default);					
-						IList<Address>	address1 = geo1.GetFromLocationName(toTv.Text, 1);													
-						
-						if(address1.Count > 0)
-						{	
-							var walking = Resources.GetText(Resource.String.walkingroute);
-							
-							// ToString follows the current culture; Replace turns e.g. "52,37"
-							// into "52.37" so the comma only separates latitude from longitude.
-							// dirflg w means walking, d driving.
-							Intent intent = new Intent( Intent.ActionView,
-								Uri.Parse("http://maps.google.com/maps?saddr=" +
-								          lat.ToString().Replace(",", ".") + "," + lon.ToString().Replace(",", ".") + "&daddr=" + 
-								          address1[0].Latitude.ToString().Replace(",", ".") + "," + address1[0].Longitude.ToString().Replace(",", ".") +
-								          "" + (dirflg == walking?"&dirflg=w":"&dirflg=d" )));
-							StartActivity(intent);			
+						// Any start text equal to the localized label, typed or set by the button,
+						// uses the device position instead of geocoding.
+						if(fromTv.Text == Resources.GetText(Resource.String.current_location))
+						{
+							// Without a location the start stays at 0, 0 and counts as not found.
+							if(CurrentLocation != null)
+							{
+								lat = CurrentLocation.Latitude;
+								lon = CurrentLocation.Longitude;
+							}
 						}
+						else{
+						
+							Geocoder geo = new Geocoder(this, Java.Util.Locale.Default);				
+							IList<Address> address = geo.GetFromLocationName(fromTv.Text, 1);					
+							
+							if(address.Count > 0)
+							{		
+								lat = address[0].Latitude;
+								lon = address[0].Longitude;			
+							}
+						}
+					
+						// Zero in either coordinate counts as no start found (a geocoding miss leaves
+						// both at 0); then, as when the destination isn't found, nothing opens and a
+						// message says so.
+						if(lat != 0 && lon != 0)
+						{							
+							Geocoder geo1 = new Geocoder(this, Java.Util.Locale.Default);					
+							IList<Address>	address1 = geo1.GetFromLocationName(toTv.Text, 1);													
+						
+							if(address1.Count > 0)
+							{	
+								var walking = Resources.GetText(Resource.String.walkingroute);
+							
+								// ToString follows the current culture; Replace turns e.g. "52,37"
+								// into "52.37" so the comma only separates latitude from longitude.
+								// dirflg w means walking, d driving.
+								Intent intent = new Intent( Intent.ActionView,
+									Uri.Parse("http://maps.google.com/maps?saddr=" +
+									          lat.ToString().Replace(",", ".") + "," + lon.ToString().Replace(",", ".") + "&daddr=" + 
+									          address1[0].Latitude.ToString().Replace(",", ".") + "," + address1[0].Longitude.ToString().Replace(",", ".") +
+									          "" + (dirflg == walking?"&dirflg=w":"&dirflg=d" )));
+								StartActivity(intent);			
+							}
+							else
+							{
+								new AlertDialog.Builder(this).SetMessage(Resources.GetText(Resource.String.EmptyResult)).Show();
+							}
+						}
+						else
+						{
+							new AlertDialog.Builder(this).SetMessage(Resources.GetText(Resource.String.EmptyResult)).Show();
+						}
+					}
+					catch(Java.IO.IOException)
+					{
+						// The geocoder needs the network; without it the route can't be looked up.
+						new AlertDialog.Builder(this).SetMessage(Resources.GetText(Resource.String.ConnectionError)).Show();
 					}
 				}
 			};	

@@ -86,7 +86,7 @@ namespace NorriDor.Android.Screens
 			for(int i = 0; i < TabHost.TabWidget.ChildCount; i++)
 				TabHost.TabWidget.GetChildAt(i).SetBackgroundColor(Color.ParseColor("#ffffff"));
 				
-			TabHost.TabWidget.SetCurrentTab(0);
+			TabHost.TabWidget.SetCurrentTab(TabHost.CurrentTab);
 			
 			// The selected tab's title is 16 and the rest are 14; the initial sizes match tab 0
 			// being selected at start.

@@ -59,8 +59,8 @@ namespace NorriDor.Android.Screens
 			
 			listview.ItemClick += delegate(object sender, AdapterView.ItemClickEventArgs args) {
 				
-				// Position indexes the latest response, the same array the adapter was built from.
-				var p = response.Airports[args.Position];
+				// Position indexes the adapter shown, which a search still running does not change.
+				var p = ((AirportListAdapter)listview.Adapter)[args.Position];
 				
 				if(isDestination)
 				{

@@ -43,7 +43,8 @@ namespace NorriDor.Android.Screens
 						if(data.Count == 0)
 							data.Add(new SearchLocation(string.Empty, string.Empty, string.Empty, string.Empty, -180, -180));
 								
-						RunOnUiThread(() => updateUI(data));
+						// A search for text that has since changed does not replace the list.
+					RunOnUiThread(() => { if(addressEditText.Text == searchStrings) updateUI(data); });
 					})).Start();
 				}
 				else if(searchStrings.Length == 0)

@@ -46,9 +46,12 @@ namespace NorriDor.Android.Screens
                         {
                                 var xccMileageResponse = AccountManager.MileageUpdate(account.Token, TransactionCode, MileageText.Text);
                                 AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                                alert.SetMessage(this.Resources.GetText(Resource.String.xcc_mileage_update_success));
+                                // A refused or failed update shows the service's message, and its OK keeps
+                                // the screen open to try again.
+                                var failed = !string.IsNullOrEmpty(xccMileageResponse.ErrorMessage);
+                                alert.SetMessage(failed ? xccMileageResponse.ErrorMessage : this.Resources.GetText(Resource.String.xcc_mileage_update_success));
                                 alert.SetCancelable(true);
-                                alert.SetNegativeButton("OK", DialogClickedAfterUpdateDone);
+                                alert.SetNegativeButton("OK", failed ? (System.EventHandler<DialogClickEventArgs>)DialogClicked : DialogClickedAfterUpdateDone);
                                 AlertDialog dialog = alert.Create();
                                 dialog.Show();
                         }
