@@ -257,17 +257,24 @@ namespace NorriDor.Tests
                 "http://maps.google.com/maps?saddr=52.3749,4.8966&daddr=52.0907,5.1214&dirflg=d"
             }, device.OpenedOutside);
 
-            Do("tab Openbaar vervoer");
+            Do("tab Openbaar vervoer", "tab Auto of lopen", "tab Openbaar vervoer");
             Assert.IsType<Route9292OVScreen>(device.Current);
             Assert.Equal("http://m.ns.nl/planner.action?lang=nl", device.FindView<WebView>("RouteWebView").Url);
+            Assert.Empty(device.Dialogs);
         }
 
         [Fact]
-        public void RouteWithAnEmptyFieldShowsTheMessage()
+        public void RouteWithAnEmptyFieldOrWithoutTheGeocoderShowsTheMessage()
         {
             LogIn();
             Do("item homeMenuList 1", "type route_address_to Utrecht", "tap route_button_confirm");
             Assert.Equal("Vul beide velden in", Alert().Message);
+            Do("back", "type route_address_from Damrak");
+            var services = Environment.GetEnvironmentVariable("NORRIDOR_SERVICES");
+            Environment.SetEnvironmentVariable("NORRIDOR_SERVICES", "http://127.0.0.1:1/");
+            try { Do("tap route_button_confirm"); }
+            finally { Environment.SetEnvironmentVariable("NORRIDOR_SERVICES", services); }
+            Assert.Equal("Geen verbinding met de server", Alert().Message);
             Assert.Empty(device.OpenedOutside);
         }
 
@@ -289,8 +296,11 @@ namespace NorriDor.Tests
             Assert.IsType<RouteArrivaScreen>(device.Top);
             Assert.Equal("http://mobiel.arriva.nl/976/", device.FindView<WebView>("RouteWebView").Url);
             Assert.Empty(device.Dialogs);
-            Do("back", "start RouteVluchtenScreen");
+            Do("start RouteVluchtenScreen");
             Assert.IsType<RouteVluchtenScreen>(device.Top);
+            Do("back");
+            Assert.IsType<RouteArrivaScreen>(device.Top);
+            Assert.Empty(device.Dialogs);
         }
 
         [Fact]
@@ -383,6 +393,49 @@ namespace NorriDor.Tests
             Assert.Equal("Geen partners in de buurt gevonden", Text("textError"));
             Assert.Equal(ViewStates.Visible, device.FindView("textError").Visibility);
             Assert.NotEqual(ViewStates.Visible, device.FindView("listView1").Visibility);
+
+            // A reload that finds nothing after one that found partners.
+            Do("location 52.37 4.9", "tab Autowassen", "location 40.4 -3.7", "background 1");
+            Assert.Equal("Geen autowasstraten in de buurt gevonden", Text("error"));
+            Assert.Equal(ViewStates.Visible, device.FindView("error").Visibility);
+            Assert.NotEqual(ViewStates.Visible, device.FindView("partnerListView").Visibility);
+        }
+
+        [Fact]
+        public void ARowOrMarkerOpensThePartnerShownAfterAReloadFails()
+        {
+            LogIn();
+            Do("item homeMenuList 2");
+            var token = CookieManager.GetCookieValue("userToken");
+            CookieManager.SetCookie("userToken", "expired");
+            Do("background 1");
+            Assert.Equal("Sessie verlopen, log opnieuw in.", Alert().Message);
+            Do("dialog OK", "item listView1 1");
+            Assert.Equal("Esso Amstelveenseweg", Text("NearbyPartnerDetailsName"));
+
+            CookieManager.SetCookie("userToken", token);
+            Do("back", "tab Kaart");
+            CookieManager.SetCookie("userToken", "expired");
+            Do("background 1", "dialog OK", "marker 1", "infowindow 1");
+            Assert.IsType<PartnerDetailsScreen>(device.Top);
+            Assert.Equal("Esso Amstelveenseweg", Text("NearbyPartnerDetailsName"));
+        }
+
+        [Fact]
+        public void ServicesThatNoScreenShowsGetNoNearbyTab()
+        {
+            LogIn();
+            var stored = DataManager.GetMobilityServices();
+            DataManager.DeleteMobilityServices();
+            foreach (var service in stored)
+            {
+                service.ShowInNearby = true;
+                DataManager.SaveMobilityServices(service);
+            }
+            Do("item homeMenuList 2");
+            Assert.Contains("tabs: [*Tanken] [Parkeren] [Horeca] [Elektrisch laden] [Autowassen]", Lines());
+            Do("tab Kaart");
+            Assert.Contains("tabs: [*Tanken] [Parkeren] [Horeca] [Elektrisch laden] [Autowassen]", Lines());
         }
 
         [Fact]
@@ -400,6 +453,26 @@ namespace NorriDor.Tests
             Do("marker 0", "infowindow 0");
             Assert.IsType<PartnerDetailsScreen>(device.Top);
             Assert.Equal("Q-Park De Bijenkorf", Text("NearbyPartnerDetailsName"));
+        }
+
+        [Fact]
+        public void MapMarksPartnersWestOfGreenwich()
+        {
+            Boot("location 51.51 -0.12");
+            LogIn();
+            Do("item homeMenuList 2", "tab Kaart", "tab Parkeren");
+            Assert.Contains("marker [0] \"Parker Street Car Park\" (51.515, -0.122) icon=parkingicon", Lines());
+        }
+
+        [Fact]
+        public void MapsWithoutALocationSearchAroundTheChosenPlace()
+        {
+            Boot("location off");
+            LogIn();
+            Do("item homeMenuList 2", "tab Kaart");
+            foreach (var tab in new[] { "Parkeren", "Horeca", "Elektrisch laden", "Autowassen" }) Do("tab " + tab);
+            Do("tap buttonsearchlocation", "type searchLocationEditText Utr", "item searchLocationListView 1", "tab Parkeren");
+            Assert.Contains("markers=3", device.Screen());
         }
 
         [Fact]
@@ -428,7 +501,7 @@ namespace NorriDor.Tests
         }
 
         [Fact]
-        public void EmptyMileageShowsTheValidationDialog()
+        public void EmptyOrRefusedMileageShowsWhyAndStays()
         {
             LogIn();
             Do("push Process=Mileage TransactionCode=TX-2", "tap updateMileageButton");
@@ -437,6 +510,12 @@ namespace NorriDor.Tests
             Assert.Equal("Vul uw kilometerstand in.", dialog.Message);
             Assert.IsType<UpdateMileageScreen>(device.Top);
             Assert.DoesNotContain(Calls(), c => c.Contains("UpdateMileage"));
+
+            CookieManager.SetCookie("userToken", "expired");
+            Do("dialog OK", "type MileageText 12345", "tap updateMileageButton");
+            Assert.Equal("Sessie verlopen, log opnieuw in.", Alert().Message);
+            Do("dialog OK");
+            Assert.IsType<UpdateMileageScreen>(device.Top);
         }
 
         [Fact]

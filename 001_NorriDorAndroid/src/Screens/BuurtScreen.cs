@@ -459,13 +459,12 @@ namespace NorriDor.Android.Screens
 
         private void AddMarkersToMap(NearByResponse nearbyresponse, int partnericon)
         {
-            // Stored so OnInfoWindowClick can find the partner behind a marker.
-            this.nearbyresponse = nearbyresponse;
-
             if (string.IsNullOrEmpty(nearbyresponse.ErrorMessage))
             {
                 // Markers are replaced, never added to, on each successful load.
                 _map.Clear();
+                // Stored with the markers, so OnInfoWindowClick can find the partner behind a marker.
+                this.nearbyresponse = nearbyresponse;
 
                 foreach (var partner in nearbyresponse.PartnerResult.Partners)
                 {

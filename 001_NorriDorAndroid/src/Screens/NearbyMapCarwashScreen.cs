@@ -223,8 +223,6 @@ namespace NorriDor.Android.Screens
 
         void AddMarkersToMap(NearByResponse nearbyresponse)
         {
-            // Stored on the UI thread so OnInfoWindowClick can find the partner behind a marker.
-            this.nearbyresponse = nearbyresponse;
             if (string.IsNullOrEmpty(nearbyresponse.ErrorMessage))
             {
                 if (nearbyresponse.PartnerResult.Partners.Length > 0)
@@ -235,6 +233,9 @@ namespace NorriDor.Android.Screens
                     // The old pins are cleared only when results arrive, so an error or an empty
                     // result leaves the previous pins in place.
                     _map.Clear();
+                    // Stored with the markers drawn from it, so OnInfoWindowClick finds the partner
+                    // behind a marker even after a later lookup failed or found nothing.
+                    this.nearbyresponse = nearbyresponse;
                     foreach (Partner item in nearbyresponse.PartnerResult.Partners)
                     {
                         var bitmapDescriptor = BitmapDescriptorFactory.FromResource(partnericon);

@@ -203,8 +203,6 @@ namespace NorriDor.Android.Screens
 
         private void AddMarkersToMap(NearByResponse nearbyresponse)
         {
-            // Stored on the UI thread so OnInfoWindowClick can find the partner behind a marker.
-            this.nearbyresponse = nearbyresponse;
             if (string.IsNullOrEmpty(nearbyresponse.ErrorMessage))
             {
                 if (nearbyresponse.PartnerResult.Partners.Length > 0)
@@ -215,6 +213,9 @@ namespace NorriDor.Android.Screens
                     // Existing markers are cleared so that repeated resumes do not stack duplicate
                     // markers.
                     _map.Clear();
+                    // Stored with the markers drawn from it, so OnInfoWindowClick finds the partner
+                    // behind a marker even after a later lookup failed or found nothing.
+                    this.nearbyresponse = nearbyresponse;
                     // add all the markers to the map.
                     foreach (var l in nearbyresponse.PartnerResult.Partners)
                     {

@@ -250,8 +250,6 @@ namespace NorriDor.Android.Screens
 
 		private void AddMarkersToMap(NorriDor.Business.NearbyService.NearByResponse nearbyresponse)
 		{
-			// Stored on the UI thread so OnInfoWindowClick can find the partner behind a marker.
-			this.nearbyresponse = nearbyresponse;
 			if (string.IsNullOrEmpty(nearbyresponse.ErrorMessage)) 
 			{
 				if (nearbyresponse.PartnerResult.Partners.Length > 0) 
@@ -261,6 +259,9 @@ namespace NorriDor.Android.Screens
 					// Clears old markers before adding new ones, so repeated resumes do not stack
 					// duplicate pins.
 					_map.Clear();
+					// Stored with the markers drawn from it, so OnInfoWindowClick finds the partner
+					// behind a marker even after a later lookup failed or found nothing.
+					this.nearbyresponse = nearbyresponse;
 					foreach (var partner in nearbyresponse.PartnerResult.Partners) 
 					{
                         var ico=BitmapDescriptorFactory.FromResource(partnericon);
