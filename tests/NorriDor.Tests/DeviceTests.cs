@@ -511,9 +511,8 @@ namespace NorriDor.Tests
             Assert.IsType<UpdateMileageScreen>(device.Top);
             Assert.DoesNotContain(Calls(), c => c.Contains("UpdateMileage"));
 
-            CookieManager.SetCookie("userToken", "expired");
-            Do("dialog OK", "type MileageText 12345", "tap updateMileageButton");
-            Assert.Equal("Sessie verlopen, log opnieuw in.", Alert().Message);
+            Do("dialog OK", "type MileageText 12.345", "tap updateMileageButton");
+            Assert.Equal("Ongeldige kilometerstand.", Alert().Message);
             Do("dialog OK");
             Assert.IsType<UpdateMileageScreen>(device.Top);
         }
