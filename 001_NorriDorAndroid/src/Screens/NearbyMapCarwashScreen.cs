@@ -133,13 +133,13 @@ namespace NorriDor.Android.Screens
         {
             if (IsGoogleMapsInstalled())
             {
-                // Shown before the map setup, which starts the partner lookup, so the dialog is up
-                // before AddMarkersToMap dismisses it.
                 // A dialog from a lookup that has not finished yet is closed before the new one.
                 if (progress != null)
                 {
                     progress.Dismiss();
                 }
+                // Shown before the map setup, which starts the partner lookup, so the dialog is up
+                // before AddMarkersToMap dismisses it.
                 progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, this.Resources.GetText(Resource.String.Loading), true);
 
                 base.OnResumeFragments();

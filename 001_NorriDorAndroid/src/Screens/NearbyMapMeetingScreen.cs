@@ -131,13 +131,13 @@ namespace NorriDor.Android.Screens
         {
             if(IsGoogleMapsInstalled())
             {
-            // The dialog is shown before setup because GetPartners runs asynchronously and
-            // AddMarkersToMap dismisses it when results arrive.
             // A dialog from a lookup that has not finished yet is closed before the new one.
             if (progress != null)
             {
                 progress.Dismiss();
             }
+            // The dialog is shown before setup because GetPartners runs asynchronously and
+            // AddMarkersToMap dismisses it when results arrive.
             progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, Resources.GetText(Resource.String.loading1), true);
 
             base.OnResumeFragments();

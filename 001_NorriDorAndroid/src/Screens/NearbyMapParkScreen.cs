@@ -128,12 +128,12 @@ namespace NorriDor.Android.Screens
         {
             if(IsGoogleMapsInstalled())
             {
-            // Shown before setup because GetPartners is asynchronous and AddMarkersToMap dismisses it.
             // A dialog from a lookup that has not finished yet is closed before the new one.
             if (progress != null)
             {
                 progress.Dismiss();
             }
+            // Shown before setup because GetPartners is asynchronous and AddMarkersToMap dismisses it.
             progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, Resources.GetText(Resource.String.loading1), true);
 
             base.OnResumeFragments();

@@ -44,7 +44,7 @@ namespace NorriDor.Android.Screens
 							data.Add(new SearchLocation(string.Empty, string.Empty, string.Empty, string.Empty, -180, -180));
 								
 						// A search for text that has since changed does not replace the list.
-					RunOnUiThread(() => { if(addressEditText.Text == searchStrings) updateUI(data); });
+						RunOnUiThread(() => { if(addressEditText.Text == searchStrings) updateUI(data); });
 					})).Start();
 				}
 				else if(searchStrings.Length == 0)
