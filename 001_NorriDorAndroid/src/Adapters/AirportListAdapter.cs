@@ -11,23 +11,23 @@ namespace NorriDor.Android.Adapters
     public class AirportListAdapter : BaseAdapter<AirportWithDistance>, global::Android.Widget.ISectionIndexer
     {
         protected Activity context = null;
-        protected IList<AirportWithDistance> partners = new List<AirportWithDistance>();
+        protected IList<AirportWithDistance> airports = new List<AirportWithDistance>();
         private string[] sections;
         private Java.Lang.Object[] sectionsO;
         private Dictionary<string, int> alphaIndexer;
 
-        public AirportListAdapter(Activity context, IList<AirportWithDistance> partners)
+        public AirportListAdapter(Activity context, IList<AirportWithDistance> airports)
         {
             this.context = context;
-            this.partners = partners;
+            this.airports = airports;
 
             alphaIndexer = new Dictionary<string, int>();
 
-            if (partners != null)
+            if (airports != null)
             {
-                for (int x = 0; x < partners.Count; x++)
+                for (int x = 0; x < airports.Count; x++)
                 {
-                    var itemName = partners[x].Name.ToString();
+                    var itemName = airports[x].Name.ToString();
                     if (alphaIndexer.ContainsKey(itemName))
                         continue;
                     alphaIndexer.Add(itemName, x);
@@ -46,28 +46,27 @@ namespace NorriDor.Android.Adapters
 
         public override global::Android.Views.View GetView(int position, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent)
         {
-            var partner = partners[position];
             var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.PartnerListItem, parent, false)) as LinearLayout;
 
             var nameTextView = view.FindViewById<TextView>(Resource.Id.serviceName);
-            nameTextView.SetText(partners[position].Name, TextView.BufferType.Normal);
+            nameTextView.SetText(airports[position].Name, TextView.BufferType.Normal);
            
             return view;
         }
 
         public override AirportWithDistance this[int position]
         {
-            get { return partners[position]; }
+            get { return airports[position]; }
         }
 
         public override long GetItemId(int position)
         {
-            return (long)position;
+            return position;
         }
 
         public override int Count
         {
-            get { return partners.Count; }
+            get { return airports.Count; }
         }
 
         #endregion

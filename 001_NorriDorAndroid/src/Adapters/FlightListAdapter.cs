@@ -13,24 +13,24 @@ namespace NorriDor.Android.Adapters
     public class FlightListAdapter : BaseAdapter<FlightHistory>, global::Android.Widget.ISectionIndexer
     {
         protected Activity context = null;
-        protected IList<FlightHistory> services = new List<FlightHistory>();
+        protected IList<FlightHistory> flights = new List<FlightHistory>();
         private string[] sections;
         private Java.Lang.Object[] sectionsO;
         private Dictionary<string, int> alphaIndexer;
 
 
-        public FlightListAdapter(Activity context, IList<FlightHistory> services)
+        public FlightListAdapter(Activity context, IList<FlightHistory> flights)
         {
             this.context = context;
-            this.services = services;
+            this.flights = flights;
 
             alphaIndexer = new Dictionary<string, int>();
 
-            if (services != null)
+            if (flights != null)
             {
-                for (int x = 0; x < services.Count; x++)
+                for (int x = 0; x < flights.Count; x++)
                 {
-                    var itemName = (services[x].DepartureDate.ToString("dd-MM-yyyy"));
+                    var itemName = flights[x].DepartureDate.ToString("dd-MM-yyyy");
                     if (alphaIndexer.ContainsKey(itemName))
                         continue;
                     alphaIndexer.Add(itemName, x);
@@ -50,43 +50,43 @@ namespace NorriDor.Android.Adapters
 
         public override global::Android.Views.View GetView(int position, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent)
         {
-            var service = services[position];
+            var flight = flights[position];
             var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.FlightListItem, parent, false)) as LinearLayout;
 
             
 
             var nameTextView = view.FindViewById<TextView>(Resource.Id.serviceName);
-            nameTextView.SetText(services[position].Airline.Name, TextView.BufferType.Normal);
+            nameTextView.SetText(flight.Airline.Name, TextView.BufferType.Normal);
            
             var datevalue = view.FindViewById<TextView>(Resource.Id.datevalue);
-            datevalue.SetText(service.Status + " - " + service.DepartureDate.ToString("dd-MM-yyyy HH:mm"), TextView.BufferType.Normal);
+            datevalue.SetText(flight.Status + " - " + flight.DepartureDate.ToString("dd-MM-yyyy HH:mm"), TextView.BufferType.Normal);
 
             var flightFrom = view.FindViewById<TextView>(Resource.Id.Fromvalue);
-            flightFrom.SetText(service.Destination.Name, TextView.BufferType.Normal);
+            flightFrom.SetText(flight.Destination.Name, TextView.BufferType.Normal);
 
-            Typeface tf = Typeface.CreateFromAsset(context.Assets, "Fonts/HelveticaNeueLTPro-Bd.otf");
-            Typeface tf1 = Typeface.CreateFromAsset(context.Assets, "Fonts/Helvetica.ttf");
+            Typeface boldTypeface = Typeface.CreateFromAsset(context.Assets, "Fonts/HelveticaNeueLTPro-Bd.otf");
+            Typeface regularTypeface = Typeface.CreateFromAsset(context.Assets, "Fonts/Helvetica.ttf");
 
-            nameTextView.SetTypeface(tf, TypefaceStyle.Normal);
-            datevalue.SetTypeface(tf1, TypefaceStyle.Normal);
-            flightFrom.SetTypeface(tf1, TypefaceStyle.Normal);
+            nameTextView.SetTypeface(boldTypeface, TypefaceStyle.Normal);
+            datevalue.SetTypeface(regularTypeface, TypefaceStyle.Normal);
+            flightFrom.SetTypeface(regularTypeface, TypefaceStyle.Normal);
 
             return view;
         }
 
         public override FlightHistory this[int position]
         {
-            get { return services[position]; }
+            get { return flights[position]; }
         }
 
         public override long GetItemId(int position)
         {
-            return (long) position;
+            return position;
         }
 
         public override int Count
         {
-            get { return services.Count; }
+            get { return flights.Count; }
         }
         #endregion
 

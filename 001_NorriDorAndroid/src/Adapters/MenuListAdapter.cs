@@ -59,16 +59,16 @@ namespace NorriDor.Android.Adapters
         public override global::Android.Views.View GetView(int position, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent)
         {
             var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.MenuListItem, parent, false)) as RelativeLayout;
-            Typeface tf = Typeface.CreateFromAsset(context.Assets, "Fonts/HelveticaNeueLTPro-Bd.otf");
+            Typeface boldTypeface = Typeface.CreateFromAsset(context.Assets, "Fonts/HelveticaNeueLTPro-Bd.otf");
 
             var nameTextView = view.FindViewById<TextView>(Resource.Id.MenuItemTopText);
 
-            nameTextView.SetTypeface(tf, TypefaceStyle.Normal);
+            nameTextView.SetTypeface(boldTypeface, TypefaceStyle.Normal);
             nameTextView.SetText(Html.FromHtml(list[position]), TextView.BufferType.Normal);
 
             var descTextView = view.FindViewById<TextView>(Resource.Id.MenuItemBottomText);
 
-            descTextView.SetTypeface(tf, TypefaceStyle.Normal);
+            descTextView.SetTypeface(boldTypeface, TypefaceStyle.Normal);
             descTextView.SetText(Html.FromHtml(descriptions[position]), TextView.BufferType.Normal);
 
             var itemImage = view.FindViewById<ImageView>(Resource.Id.MenuItemImage);
@@ -85,7 +85,7 @@ namespace NorriDor.Android.Adapters
 
         public override long GetItemId(int position)
         {
-            return (long)position;
+            return position;
         }
 
         public override int Count

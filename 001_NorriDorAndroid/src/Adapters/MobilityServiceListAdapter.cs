@@ -46,7 +46,6 @@ namespace NorriDor.Android.Adapters
 
         public override global::Android.Views.View GetView(int position, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent)
         {
-            var service = services[position];
             var view = (convertView ?? context.LayoutInflater.Inflate(Resource.Layout.ServiceListItem, parent, false)) as LinearLayout;
 
             var nameTextView = view.FindViewById<TextView>(Resource.Id.serviceName);
@@ -56,7 +55,7 @@ namespace NorriDor.Android.Adapters
 
             if (services[position].Amount > 0)
             {
-                amountTextView.SetText("€ " + (Convert.ToDecimal((services[position].Amount / 100))).ToString("F") + "", TextView.BufferType.Normal);
+                amountTextView.SetText("€ " + (services[position].Amount / 100).ToString("F"), TextView.BufferType.Normal);
             }
             else
             {
@@ -73,7 +72,7 @@ namespace NorriDor.Android.Adapters
 
         public override long GetItemId(int position)
         {
-            return (long) position;
+            return position;
         }
 
         public override int Count

@@ -91,7 +91,7 @@ namespace NorriDor.Android.Adapters
 
         public override long GetItemId(int position)
         {
-            return (long)position;
+            return position;
         }
 
         public override int Count

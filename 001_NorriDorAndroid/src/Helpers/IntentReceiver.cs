@@ -31,7 +31,7 @@ namespace NorriDor.Android.Helpers
 				break;
 
 				case "com.urbanairship.push.NOTIFICATION_OPENED":
-					LogPushExtras(context, intent);
+					OpenNotification(context, intent);
 					break;
 
 				case "com.urbanairship.push.REGISTRATION_FINISHED":
@@ -41,24 +41,24 @@ namespace NorriDor.Android.Helpers
 			}
 		}
 
-		private void LogPushExtras(Context context, Intent intent)
+		private void OpenNotification(Context context, Intent intent)
 		{
-			bool deeplinkDebug = false;
-			string description = "";
+			bool hasTransactionCode = false;
+			string transactionCode = "";
 			AccountInformation account = DataManager.GetAccount();
 			// Both extras must be present, otherwise the push counts as a plain notification and
 			// opens the splash screen.
 			if (intent.Extras.ContainsKey("Process") && intent.Extras.ContainsKey("TransactionCode"))
 			{
-				description = intent.Extras.GetString("TransactionCode");
+				transactionCode = intent.Extras.GetString("TransactionCode");
 				// Set before the activity starts, because the screen reads this static value when
 				// it opens.
-				UpdateMileageScreen.TransactionCode = description;
-				deeplinkDebug = true;
+				UpdateMileageScreen.TransactionCode = transactionCode;
+				hasTransactionCode = true;
 			}
 			// The mileage screen only opens with a transaction code and a stored login token;
 			// otherwise the splash screen runs the normal login flow.
-			if(!deeplinkDebug || account == null || String.IsNullOrEmpty(account.Token) )
+			if(!hasTransactionCode || account == null || String.IsNullOrEmpty(account.Token) )
 			{
 				Intent i = new Intent(Intent.ActionMain);
                 i.SetClass(UAirship.Shared().ApplicationContext, typeof(SplashScreen));
