@@ -95,7 +95,7 @@ namespace NorriDor.Android.Screens
         public void SetLocale()
         {
             // Change the locale
-            Configuration configurationn = new Configuration();
+            Configuration configuration = new Configuration();
 
             //Landcode ophalen
             AccountInformation account = DataManager.GetAccount();
@@ -105,9 +105,6 @@ namespace NorriDor.Android.Screens
                 lcid = account.Lcid;
             }
 
-            // Read but unused in this method.
-            var systemLanguage = Java.Util.Locale.Default.Language;
-
             if (lcid != 0)
             {
                 // Lcid is a Windows culture id, for example 1043 gives "nl", which is stored in
@@ -115,9 +112,9 @@ namespace NorriDor.Android.Screens
                 CultureInfo ci = new CultureInfo(lcid);
                 CookieManager.SetCookie("userLcid", ci.TwoLetterISOLanguageName);
                 Locale locale = new Locale(ci.TwoLetterISOLanguageName);
-                configurationn.Locale = locale;
+                configuration.Locale = locale;
                 var metrics = Resources.DisplayMetrics;
-                Resources.UpdateConfiguration(configurationn, metrics);
+                Resources.UpdateConfiguration(configuration, metrics);
             }
         }
 
@@ -316,18 +313,18 @@ namespace NorriDor.Android.Screens
             try
             {
 
-                var gpsManager = (ConnectivityManager)GetSystemService("connectivity");
+                var connectivityManager = (ConnectivityManager)GetSystemService(Context.ConnectivityService);
                 //Wifi
-                NetworkInfo gpsInfo = gpsManager.GetNetworkInfo(ConnectivityType.Wifi);
-                if (gpsInfo != null && gpsInfo.IsConnected)
+                NetworkInfo networkInfo = connectivityManager.GetNetworkInfo(ConnectivityType.Wifi);
+                if (networkInfo != null && networkInfo.IsConnected)
                 {
                     _locationProvider = LocationManager.NetworkProvider;
                 }
                 else
                 {
                     //GPS
-                    gpsInfo = gpsManager.GetNetworkInfo(ConnectivityType.Mobile);
-                    if (gpsInfo != null && gpsInfo.IsConnected)
+                    networkInfo = connectivityManager.GetNetworkInfo(ConnectivityType.Mobile);
+                    if (networkInfo != null && networkInfo.IsConnected)
                     {
                         _locationProvider = LocationManager.GpsProvider;
                     }
@@ -344,15 +341,15 @@ namespace NorriDor.Android.Screens
                
                 if (CurrentLocation == null)
                 {
-                    var lastKnowLoc = MwcDatabase.GetCachedLocation();
+                    var cachedLocation = MwcDatabase.GetCachedLocation();
 
-                    if (lastKnowLoc != null)
+                    if (cachedLocation != null)
                     {
                         // Rebuilt from the stored coordinates only; it has no provider name, time
                         // or accuracy.
                         CurrentLocation = new Location(string.Empty);
-                        CurrentLocation.Latitude = lastKnowLoc.Lat;
-                        CurrentLocation.Longitude = lastKnowLoc.Lon;
+                        CurrentLocation.Latitude = cachedLocation.Lat;
+                        CurrentLocation.Longitude = cachedLocation.Lon;
                     }
                 }
                 else

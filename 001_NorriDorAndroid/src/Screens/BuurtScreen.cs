@@ -25,7 +25,6 @@ using Android.Locations;
 using NorriDor.Business.NearbyService;
 using NorriDor.Business.BalanceService;
 using Android.Support.V4.App;
-using Android.Widget;
 
 namespace NorriDor.Android.Screens
 {
@@ -67,8 +66,8 @@ namespace NorriDor.Android.Screens
                 caption = searchLocation.Name();
             }
 
-            var partText = FindViewById<Button>(Resource.Id.buttonsearchlocation);
-            partText.SetText(caption, TextView.BufferType.Normal);
+            var searchLocationButton = FindViewById<Button>(Resource.Id.buttonsearchlocation);
+            searchLocationButton.SetText(caption, TextView.BufferType.Normal);
         }
 
         protected override void OnCreate(Bundle bundle)
@@ -139,18 +138,18 @@ namespace NorriDor.Android.Screens
 
             var colorwhite = global::Android.Graphics.Color.ParseColor("#ffffff");
             var colorregular = this.Resources.GetColor(Resource.Color.regular_text);
-            var BeigeColor = this.Resources.GetColor(Resource.Color.beige);
+            var beigeColor = this.Resources.GetColor(Resource.Color.beige);
 
             // The first tab starts white and the second beige, marking the first as selected.
-            var tweefile1 = this.TabHost.TabWidget.GetChildAt(0);
-            tweefile1.SetBackgroundColor(colorwhite);
-            TextView tv3 = (TextView)tweefile1.FindViewById(Resource.Id.tabsText);
-            tv3.SetTextColor(colorregular);
+            var listTab = this.TabHost.TabWidget.GetChildAt(0);
+            listTab.SetBackgroundColor(colorwhite);
+            TextView listTabText = (TextView)listTab.FindViewById(Resource.Id.tabsText);
+            listTabText.SetTextColor(colorregular);
 
-            var tweefile = this.TabHost.TabWidget.GetChildAt(1);
-            tweefile.SetBackgroundColor(BeigeColor);
-            TextView tv4 = (TextView)tweefile.FindViewById(Resource.Id.tabsText);
-            tv4.SetTextColor(colorregular);
+            var mapTab = this.TabHost.TabWidget.GetChildAt(1);
+            mapTab.SetBackgroundColor(beigeColor);
+            TextView mapTabText = (TextView)mapTab.FindViewById(Resource.Id.tabsText);
+            mapTabText.SetTextColor(colorregular);
 
             // Looks up the tab views but changes nothing on them, so the colours set above stay as
             // they are after a switch.
@@ -158,19 +157,19 @@ namespace NorriDor.Android.Screens
             {
                 if (TabHost.CurrentTab == 0)
                 {
-                    var tweechild = this.TabHost.TabWidget.GetChildAt(0);
-                    TextView tv = (TextView)tweechild.FindViewById(Resource.Id.tabsText);
+                    var firstTab = this.TabHost.TabWidget.GetChildAt(0);
+                    TextView firstTabText = (TextView)firstTab.FindViewById(Resource.Id.tabsText);
 
-                    var tweechild2 = this.TabHost.TabWidget.GetChildAt(1);
-                    TextView tv2 = (TextView)tweechild2.FindViewById(Resource.Id.tabsText);
+                    var secondTab = this.TabHost.TabWidget.GetChildAt(1);
+                    TextView secondTabText = (TextView)secondTab.FindViewById(Resource.Id.tabsText);
                 }
                 else
                 {
-                    var tweechild = this.TabHost.TabWidget.GetChildAt(0);
-                    TextView tv = (TextView)tweechild.FindViewById(Resource.Id.tabsText);
+                    var firstTab = this.TabHost.TabWidget.GetChildAt(0);
+                    TextView firstTabText = (TextView)firstTab.FindViewById(Resource.Id.tabsText);
 
-                    var tweechild2 = this.TabHost.TabWidget.GetChildAt(1);
-                    TextView tv2 = (TextView)tweechild2.FindViewById(Resource.Id.tabsText);
+                    var secondTab = this.TabHost.TabWidget.GetChildAt(1);
+                    TextView secondTabText = (TextView)secondTab.FindViewById(Resource.Id.tabsText);
                 }
             };
         }
@@ -212,9 +211,9 @@ namespace NorriDor.Android.Screens
                     }
                     else
                     {
-                        BalanceResponse GetBalanceInfoResponse = BalanceManager.GetBalanceWithoutSaldo();
+                        BalanceResponse balance = BalanceManager.GetBalanceWithoutSaldo();
 
-                        fuelcatcolon = GetBalanceInfoResponse.FuelCats;
+                        fuelcatcolon = balance.FuelCats;
                     }
 
                     decimal lat = Convert.ToDecimal(CurrentLocation.Latitude);
@@ -288,20 +287,20 @@ namespace NorriDor.Android.Screens
         public void InitializeLocationManager()
         {
 
-            var gpsManager = (ConnectivityManager)GetSystemService("connectivity");
+            var connectivityManager = (ConnectivityManager)GetSystemService(Context.ConnectivityService);
             //Wifi
-            NetworkInfo gpsInfo = gpsManager.GetNetworkInfo(ConnectivityType.Wifi);
-            if (gpsInfo != null && gpsInfo.IsConnected)
+            NetworkInfo networkInfo = connectivityManager.GetNetworkInfo(ConnectivityType.Wifi);
+            if (networkInfo != null && networkInfo.IsConnected)
             {
-                _locationProvider = "network";
+                _locationProvider = LocationManager.NetworkProvider;
             }
             else
             {
                 //GPS
-                gpsInfo = gpsManager.GetNetworkInfo(ConnectivityType.Mobile);
-                if (gpsInfo != null && gpsInfo.IsConnected)
+                networkInfo = connectivityManager.GetNetworkInfo(ConnectivityType.Mobile);
+                if (networkInfo != null && networkInfo.IsConnected)
                 {
-                    _locationProvider = "gps";
+                    _locationProvider = LocationManager.GpsProvider;
                 }
             }
 
@@ -378,8 +377,8 @@ namespace NorriDor.Android.Screens
         /// </summary>
         public bool IsGoogleMapsInstalled()
         {
-              int exist=global::Android.Gms.Common.GooglePlayServicesUtil.IsGooglePlayServicesAvailable(this.ApplicationContext);
-              if (exist == global::Android.Gms.Common.ConnectionResult.Success)
+              int availability=global::Android.Gms.Common.GooglePlayServicesUtil.IsGooglePlayServicesAvailable(this.ApplicationContext);
+              if (availability == global::Android.Gms.Common.ConnectionResult.Success)
               {
                   return true;
               }
@@ -430,9 +429,9 @@ namespace NorriDor.Android.Screens
                 }
                 else
                 {
-                    BalanceResponse GetBalanceInfoResponse = BalanceManager.GetBalanceWithoutSaldo();
+                    BalanceResponse balance = BalanceManager.GetBalanceWithoutSaldo();
 
-                    fuelcatcolon = GetBalanceInfoResponse.FuelCats;
+                    fuelcatcolon = balance.FuelCats;
                 }
 
                 // CurrentLocation is read on the worker thread without a null check; SetupMapIfNeeded
@@ -546,15 +545,14 @@ namespace NorriDor.Android.Screens
                 progress = ProgressDialog.Show(NearbyListScreen.context, string.Empty, Resources.GetText(Resource.String.Loading), true);
                 GetMapPartners(CategoryId);
 
-                var tabedActivity1 = (TabActivity)CurrentActivity;
-                var activity1 = (FragmentActivity)tabedActivity1.CurrentActivity;
+                var tabedActivity = (TabActivity)CurrentActivity;
+                var activity = (FragmentActivity)tabedActivity.CurrentActivity;
                 _map.MyLocationEnabled = true;
-                _map.SetInfoWindowAdapter(new CustomInfoWindowAdapter(activity1));
+                _map.SetInfoWindowAdapter(new CustomInfoWindowAdapter(activity));
                 _map.SetOnInfoWindowClickListener(this);
                 // Centres on the device position at zoom 12, even when a search location was used
                 // for the query.
-                _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(Convert.ToDouble(CurrentLocation.Latitude), Convert.ToDouble(CurrentLocation.Longitude)), 12.0f));
-                return;
+                _map.AnimateCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(CurrentLocation.Latitude, CurrentLocation.Longitude), 12.0f));
             }
         }
 
@@ -562,8 +560,7 @@ namespace NorriDor.Android.Screens
         {
             if (marker != null)
             {
-                Intent intent;
-                intent = new Intent(this, typeof(PartnerDetailsScreen));
+                Intent intent = new Intent(this, typeof(PartnerDetailsScreen));
 
                 Partner partner = null;
                 // Matches by name and keeps the last match, so two partners with the same name

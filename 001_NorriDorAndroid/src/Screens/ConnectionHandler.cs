@@ -37,12 +37,12 @@ namespace NorriDor.Android.Screens
             }
 
 
-            var gpsManager = (ConnectivityManager)context.GetSystemService("connectivity");
+            var connectivityManager = (ConnectivityManager)context.GetSystemService(Context.ConnectivityService);
             //Wifi
-            NetworkInfo gpsInfo = gpsManager.GetNetworkInfo(ConnectivityType.Wifi);
+            NetworkInfo networkInfo = connectivityManager.GetNetworkInfo(ConnectivityType.Wifi);
             // Connected means WiFi or mobile data is connected; any other network type counts as
             // offline.
-            if (gpsInfo != null && gpsInfo.IsConnected)
+            if (networkInfo != null && networkInfo.IsConnected)
             {
                 IsConnected = true;
                 Dialog.Hide();
@@ -50,8 +50,8 @@ namespace NorriDor.Android.Screens
             else
             {
                 //Mobile
-                gpsInfo = gpsManager.GetNetworkInfo(ConnectivityType.Mobile);
-                if (gpsInfo != null && gpsInfo.IsConnected)
+                networkInfo = connectivityManager.GetNetworkInfo(ConnectivityType.Mobile);
+                if (networkInfo != null && networkInfo.IsConnected)
                 {
                     IsConnected = true;
                     Dialog.Hide();
