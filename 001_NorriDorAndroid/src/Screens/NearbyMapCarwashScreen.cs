@@ -25,7 +25,7 @@ namespace NorriDor.Android.Screens
     public class NearbyMapCarwashScreen : FragmentActivity, GoogleMap.IOnInfoWindowClickListener
     {
         const int PartnerCategoryId = 6;
-        const int partnericon = 2130837518;
+        const int partnericon = Resource.Drawable.carwash;
 
         public Location CurrentLocation;
 
@@ -45,7 +45,7 @@ namespace NorriDor.Android.Screens
         {
             base.OnCreate(bundle);
 
-            SetContentView (2130903057);
+            SetContentView (Resource.Layout.NearbyMapCarwashScreen);
 
             error = FindViewById<TextView>(Resource.Id.error);
 
@@ -63,10 +63,10 @@ namespace NorriDor.Android.Screens
                 AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
                 alert.SetMessage("Om gebruik te maken van de kaartweergave dient u Google Play Service te installeren.");
                 alert.SetCancelable(false);
-                alert.SetPositiveButton("Installeren", ListItemClicked);
+                alert.SetPositiveButton("Installeren", InstallPlayServicesClicked);
 
-                AlertDialog alert11 = alert.Create();
-                alert11.Show();
+                AlertDialog alertDialog = alert.Create();
+                alertDialog.Show();
             }
         }
 
@@ -110,11 +110,11 @@ namespace NorriDor.Android.Screens
 
             if (accountInfo != null)
             {
-                if (accountInfo.StayLoggedIn == false)
+                if (!accountInfo.StayLoggedIn)
                 {
                     // Login is asked again only when the account does not stay logged in, the
                     // screen was paused, and the pause began more than 60 seconds ago.
-                    if (LastActivity < DateTime.Now.AddSeconds(-60) && IsInBackground == true)
+                    if (LastActivity < DateTime.Now.AddSeconds(-60) && IsInBackground)
                     {
                         StartActivity(typeof(LoginScreen));
                     }
@@ -156,10 +156,10 @@ namespace NorriDor.Android.Screens
                 AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
                 alert.SetMessage("Om gebruik te maken van de kaartweergave dient u Google Play Service te installeren.");
                 alert.SetCancelable(false);
-                alert.SetPositiveButton("Installeren", ListItemClicked);
+                alert.SetPositiveButton("Installeren", InstallPlayServicesClicked);
 
-                AlertDialog alert11 = alert.Create();
-                alert11.Show();
+                AlertDialog alertDialog = alert.Create();
+                alertDialog.Show();
             }
         }
 
@@ -167,7 +167,7 @@ namespace NorriDor.Android.Screens
         /// Opens the Play Store page for Google Play Services and closes this screen, because the
         /// map cannot be shown without it.
         /// </summary>
-        void ListItemClicked(object sender, DialogClickEventArgs args)
+        void InstallPlayServicesClicked(object sender, DialogClickEventArgs args)
         {
             Intent intent = new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("market://details?id=com.google.android.gms"));
             this.StartActivity(intent);
@@ -209,8 +209,7 @@ namespace NorriDor.Android.Screens
                         lon = Convert.ToDecimal(selectedSearchLocation.longitude);
                     }
 
-                    // Asks for category 6 partners at the chosen point. The argument 10 is 50 in
-                    // the electric screen, and 100 and 0 match there.
+                    // Asks for category 6 partners at the chosen point.
                     var nearbyresponse = NearbyManager.GetPartners(lat, lon, 100, 10, 0, new int[] { PartnerCategoryId }, fuelCatsString);
 
                     RunOnUiThread(() =>
@@ -265,8 +264,8 @@ namespace NorriDor.Android.Screens
                 alert.SetCancelable(true);
                 alert.SetNegativeButton("OK", DialogClicked);
 
-                AlertDialog alert11 = alert.Create();
-                alert11.Show();
+                AlertDialog alertDialog = alert.Create();
+                alertDialog.Show();
             }
             // Dismisses the dialog opened in OnResumeFragments on every path: pins drawn, empty result
             // or error.
@@ -322,7 +321,7 @@ namespace NorriDor.Android.Screens
                 GetPartners();
 
                 double latitude = CurrentLocation.Latitude;
-                double longitude = CurrentLocation.Longitude; ;
+                double longitude = CurrentLocation.Longitude;
 
                 var selectedSearchLocation = SearchLocationManager.Instance.currentSearchLocation;
                 if (selectedSearchLocation != null && selectedSearchLocation.isValidLocation())
@@ -413,11 +412,11 @@ namespace NorriDor.Android.Screens
                 // Falls back to the location stored by an earlier run. If none is stored,
                 // CurrentLocation is an empty location at 0, 0.
                 CurrentLocation = new Location(string.Empty);
-                var temp = MwcDatabase.GetCachedLocation();
-                if (temp != null)
+                var cachedLocation = MwcDatabase.GetCachedLocation();
+                if (cachedLocation != null)
                 {
-                    CurrentLocation.Latitude = temp.Lat;
-                    CurrentLocation.Longitude = temp.Lon;
+                    CurrentLocation.Latitude = cachedLocation.Lat;
+                    CurrentLocation.Longitude = cachedLocation.Lon;
                 }
             }
             else

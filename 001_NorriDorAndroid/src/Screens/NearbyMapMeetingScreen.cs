@@ -48,7 +48,7 @@ namespace NorriDor.Android.Screens
             base.OnCreate(bundle);
 
             // Set our view from the layout resource
-            SetContentView(2130903059);
+            SetContentView(Resource.Layout.NearbyMapMeetingScreen);
 
             // Get the UI elements
             this.error = this.FindViewById<TextView>(Resource.Id.error);
@@ -69,7 +69,7 @@ namespace NorriDor.Android.Screens
                 AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
                 alert.SetMessage("Om gebruik te maken van de kaartweergave dient u Google Play Service te installeren.");
                 alert.SetCancelable(false);
-                alert.SetPositiveButton("Installeren", ListItemClicked);
+                alert.SetPositiveButton("Installeren", InstallPlayServicesClicked);
                 Dialog dialog = alert.Create();
 
                 dialog.Show();
@@ -154,14 +154,14 @@ namespace NorriDor.Android.Screens
                 AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
                 alert.SetMessage("Om gebruik te maken van de kaartweergave dient u Google Play Service te installeren.");
                 alert.SetCancelable(false);
-                alert.SetPositiveButton("Installeren", ListItemClicked);
+                alert.SetPositiveButton("Installeren", InstallPlayServicesClicked);
                 Dialog dialog = alert.Create();
 
                 dialog.Show();
             }
         }
         
-        private void ListItemClicked(object sender, DialogClickEventArgs args)
+        private void InstallPlayServicesClicked(object sender, DialogClickEventArgs args)
         {
             // Opens the store page for Google Play Services, then closes this screen so it is
             // rebuilt after installation.
@@ -204,10 +204,7 @@ namespace NorriDor.Android.Screens
                     lon = Convert.ToDecimal(location.longitude);
                 }
 
-                // The category array holds the literal 4, the same value as PartnerCategoryId.
-                // Keep the two equal if either changes. The result is stored in the field because
-                // OnInfoWindowClick looks partners up in it later.
-                var nearbyresponse = NorriDor.Business.Managers.NearbyManager.GetPartners(lat, lon, 100, 10, 0, new[] { 4 }, fuelcats);
+                var nearbyresponse = NorriDor.Business.Managers.NearbyManager.GetPartners(lat, lon, 100, 10, 0, new[] { PartnerCategoryId }, fuelcats);
                 // Map and view calls must run on the UI thread, so the marker work is posted back
                 // instead of done on this worker thread.
                 RunOnUiThread(() => AddMarkersToMap(nearbyresponse));

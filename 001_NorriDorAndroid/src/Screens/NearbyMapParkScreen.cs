@@ -48,7 +48,7 @@ namespace NorriDor.Android.Screens
             base.OnCreate(bundle);
 
             // Set our view from the layout resource
-            SetContentView(2130903060);
+            SetContentView(Resource.Layout.NearbyMapParkScreen);
 
             // Get the UI elements
             this.error = this.FindViewById<TextView>(Resource.Id.error);
@@ -68,7 +68,7 @@ namespace NorriDor.Android.Screens
                 AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
                 alert.SetMessage("Om gebruik te maken van de kaartweergave dient u Google Play Service te installeren.");
                 alert.SetCancelable(false);
-                alert.SetPositiveButton("Installeren", ListItemClicked);
+                alert.SetPositiveButton("Installeren", InstallPlayServicesClicked);
                 Dialog dialog = alert.Create();
 
                 dialog.Show();
@@ -148,14 +148,14 @@ namespace NorriDor.Android.Screens
                 AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
                 alert.SetMessage("Om gebruik te maken van de kaartweergave dient u Google Play Service te installeren.");
                 alert.SetCancelable(false);
-                alert.SetPositiveButton("Installeren", ListItemClicked);
+                alert.SetPositiveButton("Installeren", InstallPlayServicesClicked);
                 Dialog dialog = alert.Create();
 
                 dialog.Show();
             }
         }
         
-        private void ListItemClicked(object sender, DialogClickEventArgs args)
+        private void InstallPlayServicesClicked(object sender, DialogClickEventArgs args)
         {
             // Opens the store page for Google Play Services, then closes this screen.
             Intent intent = new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("market://details?id=com.google.android.gms"));
@@ -194,7 +194,7 @@ namespace NorriDor.Android.Screens
                 // CurrentLocation is written by SetCurrentLocation on the UI thread before this
                 // thread starts. A valid user search location replaces it, matching the camera
                 // centre in SetupMapIfNeeded.
-                var nearbyresponse = NorriDor.Business.Managers.NearbyManager.GetPartners(lat, lon, 100, 50, 0, new[] { 2 }, fuelcats);
+                var nearbyresponse = NorriDor.Business.Managers.NearbyManager.GetPartners(lat, lon, 100, 50, 0, new[] { PartnerCategoryId }, fuelcats);
                 // Map and view calls must run on the UI thread, so the marker work is posted back
                 // from the worker thread.
                 RunOnUiThread(() => AddMarkersToMap(nearbyresponse));

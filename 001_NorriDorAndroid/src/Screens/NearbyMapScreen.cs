@@ -46,26 +46,26 @@ namespace NorriDor.Android.Screens
         Thread thread = new Thread (() => 
         {
             var result = new BalanceResponse ();
-            var servicedResponse = NorriDor.Database.DataManager.GetMobilityServices();
+            var storedServices = NorriDor.Database.DataManager.GetMobilityServices();
             // The array is sized to the stored list, or zero when nothing is stored, so the copy
             // loop below never writes past its end.
-            result.MobilityServices = new NorriDor.Business.BalanceService.MobilityService[servicedResponse != null ? servicedResponse.Count : 0];
+            result.MobilityServices = new NorriDor.Business.BalanceService.MobilityService[storedServices != null ? storedServices.Count : 0];
 
             var count = 0;
-            if (servicedResponse != null) {
-                foreach (var a in servicedResponse) {
+            if (storedServices != null) {
+                foreach (var service in storedServices) {
                     result.MobilityServices[count] = new NorriDor.Business.BalanceService.MobilityService();
-                    result.MobilityServices[count].Name = a.Name;
-                    result.MobilityServices[count].Amount = a.Amount;
-                    result.MobilityServices[count].Key = a.Key;
-                    result.MobilityServices[count].ShowInNearby = a.ShowInNearby;
+                    result.MobilityServices[count].Name = service.Name;
+                    result.MobilityServices[count].Amount = service.Amount;
+                    result.MobilityServices[count].Key = service.Key;
+                    result.MobilityServices[count].ShowInNearby = service.ShowInNearby;
                     count++;
                 }
             }
 
             // With no stored services, the empty array is replaced by a fresh balance fetched
             // without saldo, so ShowTabs always gets a response to read.
-            if(servicedResponse==null)
+            if(storedServices==null)
             {
                 result = BalanceManager.GetBalanceWithoutSaldo();
             }

@@ -76,7 +76,7 @@ namespace NorriDor.Android.Screens
 	    		AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
 				alert.SetMessage("Om gebruik te maken van de kaartweergave dient u Google Play Service te installeren.");
 				alert.SetCancelable(false);
-				alert.SetPositiveButton("Installeren", ListItemClicked);
+				alert.SetPositiveButton("Installeren", InstallPlayServicesClicked);
 				var alertDialog = alert.Create();
 				alertDialog.Show();
 	    	}
@@ -131,7 +131,7 @@ namespace NorriDor.Android.Screens
 			// Accounts that do not stay logged in are sent to LoginScreen after more than 60
 			// seconds in the background; for example, pausing at 10:00:00 and resuming at 10:01:05
 			// asks for a login.
-			if(account != null && account.StayLoggedIn == false)
+			if(account != null && !account.StayLoggedIn)
 			{
 				if(LastActivity < DateTime.Now.AddSeconds(-60) && IsInBackground)
 				{
@@ -176,7 +176,7 @@ namespace NorriDor.Android.Screens
 	    		AlertDialog.Builder alert = new AlertDialog.Builder(NearbyListScreen.context);
 				alert.SetMessage("Om gebruik te maken van de kaartweergave dient u Google Play Service te installeren.");
 				alert.SetCancelable(false);
-				alert.SetPositiveButton("Installeren", ListItemClicked);
+				alert.SetPositiveButton("Installeren", InstallPlayServicesClicked);
 				var alertDialog = alert.Create();
 				alertDialog.Show();
 	    
@@ -184,7 +184,7 @@ namespace NorriDor.Android.Screens
 
 		}
 
-		private void ListItemClicked(object sender, global::Android.Content.DialogClickEventArgs args)
+		private void InstallPlayServicesClicked(object sender, global::Android.Content.DialogClickEventArgs args)
 		{
 				Intent i = new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("market://details?id=com.google.android.gms"));
     		 	this.StartActivity(i);
@@ -233,8 +233,6 @@ namespace NorriDor.Android.Screens
 					lon = Convert.ToDecimal(searchlocation.longitude);
 				}
 				
-				// The numbers 100, 50 and 0 are passed to GetPartners as they stand, with only the
-				// fuel category selected.
 				var nearbyresponse = NearbyManager.GetPartners(lat, lon, 100, 50, 0, new int[]{PartnerCategoryId}, fuelCatIds);
 
 				RunOnUiThread (() => 
@@ -386,7 +384,7 @@ namespace NorriDor.Android.Screens
 	        {
 	            var intent=new Intent(this,typeof(PartnerDetailsScreen));
 	        
-				NorriDor.Business.NearbyService.Partner partnersnear_choosen = null;
+				NorriDor.Business.NearbyService.Partner chosenPartner = null;
 
 				// Finds the partner by comparing the marker title with FullName; with duplicate
 				// names the last match wins.
@@ -394,21 +392,21 @@ namespace NorriDor.Android.Screens
 				{
 					if(partner.FullName == marker.Title)
 					{
-						partnersnear_choosen = partner;
+						chosenPartner = partner;
 					}
 				}
 				
 				// With no match, for example a marker left from an earlier lookup, the variable
 				// stays null and nothing opens.
-				if (partnersnear_choosen != null) 
+				if (chosenPartner != null) 
 				{
-					intent.PutExtra ("Name", partnersnear_choosen.FullName);
-					intent.PutExtra ("Street", partnersnear_choosen.Address.Address1 + " " + partnersnear_choosen.Address.HouseNumber);
-					intent.PutExtra ("ZipcodeCity", partnersnear_choosen.Address.ZipCode + " " + partnersnear_choosen.Address.City);
-					intent.PutExtra ("Latitude", partnersnear_choosen.Address.Latitude);
-					intent.PutExtra ("Longitude", partnersnear_choosen.Address.Longitude);
-				    intent.PutExtra("Remark1", partnersnear_choosen.Remark1);
-				    intent.PutExtra("Remark2", partnersnear_choosen.Remark2);
+					intent.PutExtra ("Name", chosenPartner.FullName);
+					intent.PutExtra ("Street", chosenPartner.Address.Address1 + " " + chosenPartner.Address.HouseNumber);
+					intent.PutExtra ("ZipcodeCity", chosenPartner.Address.ZipCode + " " + chosenPartner.Address.City);
+					intent.PutExtra ("Latitude", chosenPartner.Address.Latitude);
+					intent.PutExtra ("Longitude", chosenPartner.Address.Longitude);
+				    intent.PutExtra("Remark1", chosenPartner.Remark1);
+				    intent.PutExtra("Remark2", chosenPartner.Remark2);
 
 
 					StartActivity (intent);
@@ -459,7 +457,7 @@ namespace NorriDor.Android.Screens
 				else if(CurrentLocation != null)
 				{
 					//DELETE LOCATION AND SAVE NEW
-					var customLocationLat = new CustomLocation {
+					var customLocation = new CustomLocation {
 						Id = "1", 
 						Lat = CurrentLocation.Latitude,
 						Lon = CurrentLocation.Longitude
@@ -471,7 +469,7 @@ namespace NorriDor.Android.Screens
 						MwcDatabase.DeleteLocation ("1");
 					}
 
-				   	MwcDatabase.SaveItem (customLocationLat);
+				   	MwcDatabase.SaveItem (customLocation);
 				}
 
 
