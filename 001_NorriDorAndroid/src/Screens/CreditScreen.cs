@@ -41,13 +41,13 @@ namespace NorriDor.Android.Screens
 
             SetAllTypeface(grouproot);
 
-            var bf = Typeface.CreateFromAsset(Assets, "Fonts/HelveticaBQ-Light.otf");
+            var lightTypeface = Typeface.CreateFromAsset(Assets, "Fonts/HelveticaBQ-Light.otf");
 
-            balanceAmountTextView.SetTypeface(bf, TypefaceStyle.Normal);
+            balanceAmountTextView.SetTypeface(lightTypeface, TypefaceStyle.Normal);
 
-            var bf2 = Typeface.CreateFromAsset(Assets, "Fonts/Helvetica.ttf");
+            var regularTypeface = Typeface.CreateFromAsset(Assets, "Fonts/Helvetica.ttf");
 
-            balanceTextView.SetTypeface(bf2, TypefaceStyle.Normal);
+            balanceTextView.SetTypeface(regularTypeface, TypefaceStyle.Normal);
         }
 
         protected override void OnResume()
@@ -101,8 +101,8 @@ namespace NorriDor.Android.Screens
                 }
                 else
                 {
-                    var noPlanTextView = FindViewById<LinearLayout>(Resource.Id.servicesLayout);
-                        noPlanTextView.Visibility = ViewStates.Visible;
+                    var servicesLayout = FindViewById<LinearLayout>(Resource.Id.servicesLayout);
+                        servicesLayout.Visibility = ViewStates.Visible;
                 }
 
             

@@ -52,7 +52,7 @@ namespace NorriDor.Android.Screens
 
             SetAllTypeface(grouproot);
 
-            loginButton.Click += (e, v) =>
+            loginButton.Click += (sender, args) =>
                 {
                     var usernameValidation = Validation.NotEmptyCheck(username.Text, this);
                     var passwordValidation = Validation.NotEmptyCheck(password.Text, this);
@@ -75,10 +75,6 @@ namespace NorriDor.Android.Screens
                                 OnSuccessfulLogin(result, username.Text, stayLoggedin.Checked);
                             });
                         })).Start();
-                    }
-                    else
-                    {
-                        var connectionError = this.Resources.GetText(Resource.String.ConnectionError);
                     }
                 };
         }
@@ -164,7 +160,7 @@ namespace NorriDor.Android.Screens
             {
                new Thread(new ThreadStart(() =>
                 {
-                var result = AccountManager.RegisterDevice(userToken, Xamarin.UrbanAirship.Push.PushManager.Shared().APID, NorriDor.Business.AccountService.DeviceType.Android, Main.appId);
+                AccountManager.RegisterDevice(userToken, Xamarin.UrbanAirship.Push.PushManager.Shared().APID, NorriDor.Business.AccountService.DeviceType.Android, Main.appId);
                   
                 })).Start();
 

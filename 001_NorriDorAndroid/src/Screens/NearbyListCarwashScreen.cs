@@ -111,16 +111,16 @@ namespace NorriDor.Android.Screens
                     }
 
                     decimal latitude = Convert.ToDecimal(CurrentLocation.Latitude);
-                    decimal longtitude = Convert.ToDecimal(CurrentLocation.Longitude);
+                    decimal longitude = Convert.ToDecimal(CurrentLocation.Longitude);
                     // A valid search location overrides the device position.
                     SearchLocation location = SearchLocationManager.Instance.currentSearchLocation;
                     if (location != null && location.isValidLocation())
                     {
                         latitude = Convert.ToDecimal(location.latitude);
-                        longtitude = Convert.ToDecimal(location.longitude);
+                        longitude = Convert.ToDecimal(location.longitude);
                     }
 
-                    nearbyresponse = NearbyManager.GetPartners(latitude, longtitude, 100, 10, 0, new int[] { PartnerCategoryId }, fuelCats);
+                    nearbyresponse = NearbyManager.GetPartners(latitude, longitude, 100, 10, 0, new int[] { PartnerCategoryId }, fuelCats);
 
                     RunOnUiThread(() =>
                     {                 

@@ -119,17 +119,12 @@ namespace NorriDor.Android.Screens
                         longitude = Convert.ToDecimal(searchLocation.longitude);
                     }
 
-                    // Category 5 with a count argument of 50; the other list screens pass the same
-                    // arguments apart from category and that count.
                     this.nearbyresponse = NearbyManager.GetPartners(latitude, longitude, 100, 50, 0, new int[] { PartnerCategoryId }, fuels);
 
                     this.RunOnUiThread(() => { this.ShowPartners(this.nearbyresponse); });
                 });
 
                 thread.Start();
-            }
-            else
-            {
             }
         }
 

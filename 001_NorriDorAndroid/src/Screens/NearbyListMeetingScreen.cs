@@ -119,16 +119,12 @@ namespace NorriDor.Android.Screens
                         longitude = Convert.ToDecimal(searchLocation.longitude);
                     }
 
-                    // This screen passes 10 where the other list screens pass 50.
                     this.nearbyresponse = NearbyManager.GetPartners(latitude, longitude, 100, 10, 0, new int[] { PartnerCategoryId }, fuels);
 
                     this.RunOnUiThread(() => { this.ShowPartners(this.nearbyresponse); });
                 });
 
                 thread.Start();
-            }
-            else
-            {
             }
         }
 

@@ -127,9 +127,6 @@ namespace NorriDor.Android.Screens
 
                 thread.Start();
             }
-            else
-            {
-            }
         }
 
         /// <summary>

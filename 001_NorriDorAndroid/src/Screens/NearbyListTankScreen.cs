@@ -128,9 +128,6 @@ namespace NorriDor.Android.Screens
 
                 thread.Start();
             }
-            else
-            {
-            }
         }
 
         /// <summary>

@@ -55,13 +55,13 @@ namespace NorriDor.Android.Screens
 				// start point.
 				if (CurrentLocation != null) 
 				{
-                    Intent i = new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("http://maps.google.com/maps?saddr=" + CurrentLocation.Latitude.ToString().Replace(",", ".") + "," + CurrentLocation.Longitude.ToString().Replace(",", ".") + "&daddr=" + latitude.Replace(",", ".") + "," + longitude.Replace(",", ".") + ""));
-                    this.StartActivity(i);
+                    Intent intent = new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("http://maps.google.com/maps?saddr=" + CurrentLocation.Latitude.ToString().Replace(",", ".") + "," + CurrentLocation.Longitude.ToString().Replace(",", ".") + "&daddr=" + latitude.Replace(",", ".") + "," + longitude.Replace(",", ".")));
+                    this.StartActivity(intent);
 				}
 				else
 				{
-                    Intent i = new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("http://maps.google.com/maps?daddr=" + latitude.Replace(",", ".") + "," + longitude.Replace(",", ".") + ""));
-                    this.StartActivity(i);
+                    Intent intent = new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("http://maps.google.com/maps?daddr=" + latitude.Replace(",", ".") + "," + longitude.Replace(",", ".")));
+                    this.StartActivity(intent);
 				}
 			}; 
 

@@ -39,8 +39,6 @@ namespace NorriDor.Android.Screens
 			SetContentView (NorriDor.Android.Resource.Layout.PinScreen);
 			webView = FindViewById<WebView>(NorriDor.Android.Resource.Id.PinWebView);
 
-			var topLayout = FindViewById<RelativeLayout>(NorriDor.Android.Resource.Id.PinTopLayout);
-
 			// The PIN URL is fetched on a worker thread and the page is loaded on the UI thread.
 			Thread thread = new Thread (() => 
 			{

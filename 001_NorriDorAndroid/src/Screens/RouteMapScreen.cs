@@ -115,13 +115,13 @@ namespace NorriDor.Android.Screens
 						}
 						else{
 						
-							Geocoder geo = new Geocoder(this, Java.Util.Locale.Default);				
-							IList<Address> address = geo.GetFromLocationName(fromTv.Text, 1);					
+							Geocoder fromGeocoder = new Geocoder(this, Java.Util.Locale.Default);				
+							IList<Address> fromAddresses = fromGeocoder.GetFromLocationName(fromTv.Text, 1);					
 							
-							if(address.Count > 0)
+							if(fromAddresses.Count > 0)
 							{		
-								lat = address[0].Latitude;
-								lon = address[0].Longitude;			
+								lat = fromAddresses[0].Latitude;
+								lon = fromAddresses[0].Longitude;			
 							}
 						}
 					
@@ -130,10 +130,10 @@ namespace NorriDor.Android.Screens
 						// message says so.
 						if(lat != 0 && lon != 0)
 						{							
-							Geocoder geo1 = new Geocoder(this, Java.Util.Locale.Default);					
-							IList<Address>	address1 = geo1.GetFromLocationName(toTv.Text, 1);													
+							Geocoder toGeocoder = new Geocoder(this, Java.Util.Locale.Default);					
+							IList<Address>	toAddresses = toGeocoder.GetFromLocationName(toTv.Text, 1);													
 						
-							if(address1.Count > 0)
+							if(toAddresses.Count > 0)
 							{	
 								var walking = Resources.GetText(Resource.String.walkingroute);
 							
@@ -143,8 +143,8 @@ namespace NorriDor.Android.Screens
 								Intent intent = new Intent( Intent.ActionView,
 									Uri.Parse("http://maps.google.com/maps?saddr=" +
 									          lat.ToString().Replace(",", ".") + "," + lon.ToString().Replace(",", ".") + "&daddr=" + 
-									          address1[0].Latitude.ToString().Replace(",", ".") + "," + address1[0].Longitude.ToString().Replace(",", ".") +
-									          "" + (dirflg == walking?"&dirflg=w":"&dirflg=d" )));
+									          toAddresses[0].Latitude.ToString().Replace(",", ".") + "," + toAddresses[0].Longitude.ToString().Replace(",", ".") +
+									          (dirflg == walking?"&dirflg=w":"&dirflg=d" )));
 								StartActivity(intent);			
 							}
 							else

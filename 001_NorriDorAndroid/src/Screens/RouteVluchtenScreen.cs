@@ -60,7 +60,7 @@ namespace NorriDor.Android.Screens
 			listview.ItemClick += delegate(object sender, AdapterView.ItemClickEventArgs args) {
 				
 				// Position indexes the adapter shown, which a search still running does not change.
-				var p = ((AirportListAdapter)listview.Adapter)[args.Position];
+				var airport = ((AirportListAdapter)listview.Adapter)[args.Position];
 				
 				if(isDestination)
 				{
@@ -69,8 +69,8 @@ namespace NorriDor.Android.Screens
 					// flag instead of starting a new search.
 					toField.Focusable = false;
 					toClicked = true;
-					toField.Text = p.Name;
-					toCode = p.IATACode;
+					toField.Text = airport.Name;
+					toCode = airport.IATACode;
 					y = px;
 					toField.RequestFocus(FocusSearchDirection.Down);					
 				}
@@ -78,8 +78,8 @@ namespace NorriDor.Android.Screens
 				{
 					fromField.Focusable = false;
 					fromClicked = true;
-					fromField.Text = p.Name;
-					fromCode = p.IATACode;
+					fromField.Text = airport.Name;
+					fromCode = airport.IATACode;
 					fromField.RequestFocus(FocusSearchDirection.Down);
 					y = 0;
 				}
@@ -195,7 +195,7 @@ namespace NorriDor.Android.Screens
 				
 				new Thread(new ThreadStart(delegate {
 					response = RouteManager.GetFlights(Convert.ToDecimal(CurrentLocation.Latitude), Convert.ToDecimal(CurrentLocation.Longitude), string.Empty);						
-					RunOnUiThread(() => ShowPartners(response));
+					RunOnUiThread(() => ShowAirports(response));
 				})).Start();
 			}
 			else
@@ -212,12 +212,12 @@ namespace NorriDor.Android.Screens
 				
 				new Thread(new ThreadStart(delegate {
 					response = RouteManager.GetFlights(0, 0, city);						
-					RunOnUiThread(() => ShowPartners(response));
+					RunOnUiThread(() => ShowAirports(response));
 				})).Start();
 			}
 		}
 		
-		protected void ShowPartners(AirportResponse response)
+		protected void ShowAirports(AirportResponse response)
 		{									
 			// With an error or no airports the list stays empty, as cleared in GetAirports; the
 			// dialog is hidden either way.

@@ -29,14 +29,14 @@ namespace NorriDor.Android.Screens
 			
 			addressEditText.AfterTextChanged += delegate(System.Object sender, global::Android.Text.AfterTextChangedEventArgs args) {
 				
-				var searchStrings = addressEditText.Text;				
+				var searchText = addressEditText.Text;				
 				
 				// Three or more characters start a background search; one or two leave the list
 				// unchanged.
-				if(searchStrings.Length > 2)
+				if(searchText.Length > 2)
 				{					
 					new Thread(new ThreadStart(delegate {
-						var data = SearchLocationManager.Instance.getLocations(searchStrings);
+						var data = SearchLocationManager.Instance.getLocations(searchText);
 						
 						// The list always holds at least one entry: with no results, one with
 						// empty texts and coordinates -180, -180.
@@ -44,10 +44,10 @@ namespace NorriDor.Android.Screens
 							data.Add(new SearchLocation(string.Empty, string.Empty, string.Empty, string.Empty, -180, -180));
 								
 						// A search for text that has since changed does not replace the list.
-						RunOnUiThread(() => { if(addressEditText.Text == searchStrings) updateUI(data); });
+						RunOnUiThread(() => { if(addressEditText.Text == searchText) updateUI(data); });
 					})).Start();
 				}
-				else if(searchStrings.Length == 0)
+				else if(searchText.Length == 0)
 				{
 					var data = new List<SearchLocation>();
 					data.Add(new SearchLocation(string.Empty, string.Empty, string.Empty, string.Empty, -180, -180));

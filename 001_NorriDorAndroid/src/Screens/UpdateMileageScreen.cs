@@ -35,12 +35,12 @@ namespace NorriDor.Android.Screens
             kilometerstandtext = FindViewById<TextView>(Resource.Id.kilometerstandtext);
             kilometerstandtext.SetTextColor(Color.ParseColor("#4f2465"));
          
-                updateMileageButton.Click += (e, v) =>
+                updateMileageButton.Click += (sender, args) =>
                     {
                         var account = DataManager.GetAccount();
 
-                        var empty = Validation.NotEmptyCheck(MileageText.Text, this);
-                        MileageText.Error = !empty.Result ? empty.ErrorMessage : null;
+                        var mileageValidation = Validation.NotEmptyCheck(MileageText.Text, this);
+                        MileageText.Error = !mileageValidation.Result ? mileageValidation.ErrorMessage : null;
 
                         if (MileageText.Error == null && account != null && account.Token != null) 
                         {
