@@ -98,11 +98,11 @@ namespace NorriDor.Tests
         public void AirportsByNameAndNearAPositionAndDepartures()
         {
             LogIn("jan", "geheim");
-            var byName = RouteManager.GetFlights(0, 0, "schiphol");
+            var byName = RouteManager.GetAirports(0, 0, "schiphol");
             Assert.True(string.IsNullOrEmpty(byName.ErrorMessage), byName.ErrorMessage);
             Assert.Equal("AMS", Assert.Single(byName.Airports).IATACode);
 
-            var near = RouteManager.GetFlights(51.92m, 4.48m, string.Empty).Airports;
+            var near = RouteManager.GetAirports(51.92m, 4.48m, string.Empty).Airports;
             Assert.Equal("RTM", near[0].IATACode);
             Assert.True(near[0].DistanceK < near[1].DistanceK);
 

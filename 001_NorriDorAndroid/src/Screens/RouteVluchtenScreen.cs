@@ -194,7 +194,7 @@ namespace NorriDor.Android.Screens
 				}
 				
 				new Thread(new ThreadStart(delegate {
-					response = RouteManager.GetFlights(Convert.ToDecimal(CurrentLocation.Latitude), Convert.ToDecimal(CurrentLocation.Longitude), string.Empty);						
+					response = RouteManager.GetAirports(Convert.ToDecimal(CurrentLocation.Latitude), Convert.ToDecimal(CurrentLocation.Longitude), string.Empty);						
 					RunOnUiThread(() => ShowAirports(response));
 				})).Start();
 			}
@@ -211,7 +211,7 @@ namespace NorriDor.Android.Screens
 				}
 				
 				new Thread(new ThreadStart(delegate {
-					response = RouteManager.GetFlights(0, 0, city);						
+					response = RouteManager.GetAirports(0, 0, city);						
 					RunOnUiThread(() => ShowAirports(response));
 				})).Start();
 			}

@@ -8,7 +8,7 @@ namespace NorriDor.Business.Managers
         /// <summary>
         /// Airports whose name holds city, or with an empty city the airports nearest the position.
         /// </summary>
-        public static AirportResponse GetFlights(decimal latitude, decimal longitude, string city)
+        public static AirportResponse GetAirports(decimal latitude, decimal longitude, string city)
         {
             try
             {
