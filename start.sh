@@ -9,4 +9,4 @@ mono stubs/NorriDorServices/bin/Debug/net48/NorriDorServices.exe "$port" > servi
 services=$!
 trap 'kill $services 2>/dev/null' EXIT
 sleep 1
-NORRIDOR_SERVICES="http://127.0.0.1:$port/" mono stubs/Android/bin/Debug/net48/Android.StandIn.exe 001_NorriDorAndroid/bin/Debug/net48/NorriDor.Android.dll
+NORRIDOR_SERVICES="http://127.0.0.1:$port/" mono stubs/Android/bin/Debug/net48/Android.StandIn.exe NorriDor.Android/bin/Debug/net48/NorriDor.Android.dll
